@@ -1,0 +1,10 @@
+namespace MDCv2.Records
+{
+    /// <summary>
+    /// Zero is Preset, one is Model.
+    /// </summary>
+    public enum PanelTypes
+    {
+        Preset = 0, Model
+    }
+}
