@@ -249,6 +249,10 @@ namespace MdcUpdate
         {
             bool Error = false;
 
+            // Mono never raises DataReceived, so the timer also takes what the port holds.
+            if (Port.BytesToRead > 0)
+                Port_DataReceived(Port, null);
+
             if (RecvBuf.Count < 7)
                 return;
 

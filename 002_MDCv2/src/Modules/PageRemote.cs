@@ -284,7 +284,7 @@ namespace MDCv2.Modules
                 cbRunStatus.Text = (state[4] == 0) ? "Stop" : "Running";
 
                 cbAlarmStatus.ImageOptions.ImageIndex = state[5] > 0 ? 3 : 2;
-                cbAlarmStatus.Text = (state[5] == 0) ? "Alarm" : $"ERROR: {state[6]:D3}";
+                cbAlarmStatus.Text = (state[5] == 0) ? "Alarm" : $"ERROR: {state[5]:D3}";
 
                 cbDirection.ImageOptions.ImageIndex = (state[6] == 1) ? 3 : 1;
                 cbDirection.Text = (state[6] == 0) ? "Fastening" : "Loosening";

@@ -1,0 +1,1063 @@
+// Stand-in for the UI library the programs use (not available here): the grid control and its
+// grid view, built on a DataGridView. Each object of the data source is a row, each visible
+// column shows the objects' field named by the column. Styling members are accepted and ignored.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+namespace DevExpress.Data
+{
+    public enum ColumnSortOrder { None, Ascending, Descending }
+}
+
+namespace DevExpress.XtraGrid
+{
+    /// <summary>The control that shows its MainView over its DataSource.</summary>
+    public class GridControl : Control, ISupportInitialize
+    {
+        private BaseView mainView;
+        private object dataSource;
+        private int initCount;
+
+        public GridControl()
+        {
+            Table.Dock = DockStyle.Fill;
+            Controls.Add(Table);
+        }
+
+        public BaseView MainView
+        {
+            get => mainView;
+            set
+            {
+                mainView = value;
+                if (value != null)
+                {
+                    value.GridControl = this;
+                }
+            }
+        }
+
+        public List<BaseView> ViewCollection { get; } = new List<BaseView>();
+        public List<RepositoryItem> RepositoryItems { get; } = new List<RepositoryItem>();
+
+        public object DataSource
+        {
+            get => dataSource;
+            set
+            {
+                dataSource = value;
+                RefreshDataSource();
+            }
+        }
+
+        internal DataGridView Table { get; } = new DataGridView();
+
+        internal bool Initializing => initCount > 0;
+
+        /// <summary>Reads the data source again and shows its current rows and values.</summary>
+        public void RefreshDataSource()
+        {
+            mainView?.RefreshData();
+        }
+
+        public void BeginInit()
+        {
+            initCount++;
+        }
+
+        public void EndInit()
+        {
+            if (initCount > 0 && --initCount == 0)
+            {
+                RefreshDataSource();
+            }
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            return (mainView?.ProcessKey(keyData) ?? false) || base.ProcessCmdKey(ref msg, keyData);
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public class OptionsColumn
+    {
+        public bool AllowEdit { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public DefaultBoolean AllowSort { get; set; }
+    }
+
+    public class OptionsColumnFilter
+    {
+        public bool AllowFilter { get; set; } = true;
+    }
+
+    public class GridColumnImageOptions
+    {
+        public Image Image { get; set; }
+    }
+
+    public class GridColumn
+    {
+        private bool visible;
+        private int visibleIndex = -1;
+        private int width = 75;
+        private string caption = "";
+
+        public string Name { get; set; } = "";
+        public string FieldName { get; set; } = "";
+        public RepositoryItem ColumnEdit { get; set; }
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
+        public GridColumnImageOptions ImageOptions { get; } = new GridColumnImageOptions();
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+
+        public string Caption
+        {
+            get => caption;
+            set
+            {
+                caption = value ?? "";
+                View?.RefreshData();
+            }
+        }
+
+        public bool Visible
+        {
+            get => visible;
+            set
+            {
+                visible = value;
+                View?.RefreshData();
+            }
+        }
+
+        public int VisibleIndex
+        {
+            get => visibleIndex;
+            set
+            {
+                visibleIndex = value;
+                View?.RefreshData();
+            }
+        }
+
+        public int Width
+        {
+            get => width;
+            set
+            {
+                width = value;
+                View?.RefreshData();
+            }
+        }
+
+        internal GridView View { get; set; }
+    }
+
+    public class GridColumnCollection : Collection<GridColumn>
+    {
+        private readonly GridView view;
+
+        internal GridColumnCollection(GridView view)
+        {
+            this.view = view;
+        }
+
+        public void AddRange(GridColumn[] columns)
+        {
+            foreach (var column in columns)
+            {
+                Items.Add(column);
+                column.View = view;
+            }
+
+            view.RefreshData();
+        }
+
+        protected override void InsertItem(int index, GridColumn item)
+        {
+            base.InsertItem(index, item);
+            item.View = view;
+            view.RefreshData();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            this[index].View = null;
+            base.RemoveItem(index);
+            view.RefreshData();
+        }
+    }
+
+    public class GridColumnSortInfo
+    {
+        public GridColumnSortInfo(GridColumn column, ColumnSortOrder sortOrder)
+        {
+            Column = column;
+            SortOrder = sortOrder;
+        }
+
+        public GridColumn Column { get; }
+        public ColumnSortOrder SortOrder { get; }
+    }
+
+    public class GridColumnSortInfoCollection : Collection<GridColumnSortInfo>
+    {
+        private readonly GridView view;
+
+        internal GridColumnSortInfoCollection(GridView view)
+        {
+            this.view = view;
+        }
+
+        public void AddRange(GridColumnSortInfo[] sortInfos)
+        {
+            foreach (var info in sortInfos)
+            {
+                Items.Add(info);
+            }
+
+            view.RefreshData();
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class BaseView : Component, ISupportInitialize
+    {
+        private int initCount;
+
+        public string Name { get; set; } = "";
+
+        public virtual GridControl GridControl { get; set; }
+
+        internal bool Initializing => initCount > 0 || (GridControl?.Initializing ?? false);
+
+        public void BeginInit()
+        {
+            initCount++;
+        }
+
+        public void EndInit()
+        {
+            if (initCount > 0 && --initCount == 0)
+            {
+                RefreshData();
+            }
+        }
+
+        internal virtual void RefreshData()
+        {
+        }
+
+        internal virtual bool ProcessKey(Keys keyData)
+        {
+            return false;
+        }
+    }
+
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            Value = value;
+        }
+
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+    }
+
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public class CustomColumnDisplayTextEventArgs : EventArgs
+    {
+        public CustomColumnDisplayTextEventArgs(GridColumn column, object value, string displayText, int listSourceRowIndex)
+        {
+            Column = column;
+            Value = value;
+            DisplayText = displayText;
+            ListSourceRowIndex = listSourceRowIndex;
+        }
+
+        public GridColumn Column { get; }
+        public object Value { get; }
+        public string DisplayText { get; set; }
+        public int ListSourceRowIndex { get; }
+    }
+
+    public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridOptionsBehavior
+    {
+        public bool Editable { get; set; } = true;
+        public bool ReadOnly { get; set; }
+    }
+
+    public class GridOptionsCustomization
+    {
+        public bool AllowColumnMoving { get; set; } = true;
+        public bool AllowColumnResizing { get; set; } = true;
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowGroup { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+    }
+
+    public class GridOptionsView
+    {
+        public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowDetailButtons { get; set; } = true;
+        public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
+    }
+
+    public class CustomRowCellEditEventArgs : EventArgs
+    {
+        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem repositoryItem)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            RepositoryItem = repositoryItem;
+        }
+
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public RepositoryItem RepositoryItem { get; set; }
+    }
+
+    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
+
+    /// <summary>
+    /// Rows and columns over the grid control's data source. A row handle is the row's index in
+    /// the data source; rows are shown in SortInfo order, and with GroupCount 1 under a caption
+    /// row per value of the first sorted column (group rows have negative handles). A click or
+    /// F2/Enter on a cell opens its editor; Enter or leaving the editor validates the value
+    /// (ValidatingEditor), stores it through the row's property and raises CellValueChanged;
+    /// Escape drops the edit.
+    /// </summary>
+    public class GridView : BaseView
+    {
+        private readonly List<int> display = new List<int>();
+        private readonly List<object> groupValues = new List<object>();
+        private readonly List<GridColumn> shownColumns = new List<GridColumn>();
+        private GridControl gridControl;
+        private DataGridView table;
+        private CellEditorHost host;
+        private Font boldFont;
+        private IList records = BoundData.Empty;
+        private IBindingList bound;
+        private int focusedHandle;
+        private GridColumn focusedColumn;
+        private int editHandle;
+        private GridColumn editColumn;
+        private bool syncing;
+        private bool validating;
+
+        public GridView()
+        {
+            Columns = new GridColumnCollection(this);
+            SortInfo = new GridColumnSortInfoCollection(this);
+        }
+
+        public GridColumnCollection Columns { get; }
+        public GridColumnSortInfoCollection SortInfo { get; }
+        public int GroupCount { get; set; }
+        public int GroupRowHeight { get; set; }
+        public int RowHeight { get; set; }
+        public int ColumnPanelRowHeight { get; set; }
+        public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
+        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
+
+        public override GridControl GridControl
+        {
+            get => gridControl;
+            set
+            {
+                if (gridControl == value)
+                {
+                    return;
+                }
+
+                gridControl = value;
+                if (value != null)
+                {
+                    Attach(value.Table);
+                }
+            }
+        }
+
+        /// <summary>The focused row's handle; while an editor is open, the edited row's.</summary>
+        public int FocusedRowHandle
+        {
+            get => host?.Editor != null ? editHandle : focusedHandle;
+            set
+            {
+                CloseEditor();
+                focusedHandle = value;
+                SyncCurrentCell();
+            }
+        }
+
+        /// <summary>The focused column; while an editor is open, the edited column.</summary>
+        public GridColumn FocusedColumn
+        {
+            get => host?.Editor != null ? editColumn : focusedColumn;
+            set
+            {
+                CloseEditor();
+                focusedColumn = value;
+                SyncCurrentCell();
+            }
+        }
+
+        public BaseEdit ActiveEditor => host?.Editor;
+
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        public event CustomRowCellEditEventHandler CustomRowCellEdit;
+        public event BaseContainerValidateEditorEventHandler ValidatingEditor;
+        public event EventHandler DoubleClick;
+
+        public object GetFocusedRow()
+        {
+            return RowAt(FocusedRowHandle);
+        }
+
+        private object RowAt(int rowHandle)
+        {
+            return rowHandle >= 0 && rowHandle < records.Count ? records[rowHandle] : null;
+        }
+
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            return BoundData.GetValue(RowAt(rowHandle), fieldName);
+        }
+
+        public object GetRowCellValue(int rowHandle, GridColumn column)
+        {
+            return GetRowCellValue(rowHandle, column?.FieldName);
+        }
+
+        /// <summary>Focuses the last row.</summary>
+        public void MoveLast()
+        {
+            if (display.Count > 0)
+            {
+                FocusedRowHandle = display[display.Count - 1];
+            }
+        }
+
+        public GridViewInfo GetViewInfo()
+        {
+            return new GridViewInfo(this);
+        }
+
+        /// <summary>What lies under a point given in the grid control's coordinates.</summary>
+        public GridHitInfo CalcHitInfo(Point point)
+        {
+            var info = new GridHitInfo();
+            if (table == null)
+            {
+                return info;
+            }
+
+            var hit = table.HitTest(point.X, point.Y);
+            if (hit.RowIndex >= 0 && hit.RowIndex < display.Count &&
+                (hit.Type == DataGridViewHitTestType.Cell || hit.Type == DataGridViewHitTestType.RowHeader))
+            {
+                info.InRow = true;
+                info.RowHandle = display[hit.RowIndex];
+                if (hit.ColumnIndex >= 0 && hit.ColumnIndex < shownColumns.Count)
+                {
+                    info.Column = shownColumns[hit.ColumnIndex];
+                }
+            }
+
+            return info;
+        }
+
+        /// <summary>Opens the focused cell's editor.</summary>
+        public void ShowEditor()
+        {
+            if (host == null || host.Editor != null)
+            {
+                return;
+            }
+
+            var handle = focusedHandle;
+            var column = focusedColumn;
+            if (!CanEdit(handle, column))
+            {
+                return;
+            }
+
+            var row = RowAt(handle);
+            var item = CellEditor(handle, column) ?? BoundData.DefaultEditor(BoundData.Find(row, column.FieldName).PropertyType);
+            editHandle = handle;
+            editColumn = column;
+            SyncCurrentCell();
+            var r = display.IndexOf(handle);
+            var c = shownColumns.IndexOf(column);
+            var bounds = r >= 0 && c >= 0 ? table.GetCellDisplayRectangle(c, r, false) : Rectangle.Empty;
+            host.Open(item, GetRowCellValue(handle, column), bounds);
+        }
+
+        /// <summary>
+        /// Ends the edit: an unchanged value just closes the editor; a changed one is validated,
+        /// stored and reported. Returns false, leaving the editor open, when the value is refused.
+        /// </summary>
+        public bool CloseEditor()
+        {
+            var editor = host?.Editor;
+            if (editor == null)
+            {
+                return true;
+            }
+
+            if (validating)
+            {
+                return false;
+            }
+
+            var value = editor.EditValue;
+            if (Equals(value, host.StartValue))
+            {
+                HideEditor();
+                return true;
+            }
+
+            var handle = editHandle;
+            var column = editColumn;
+            var row = RowAt(handle);
+            var property = BoundData.Find(row, column.FieldName);
+            var args = new BaseContainerValidateEditorEventArgs(value);
+            validating = true;
+            try
+            {
+                ValidatingEditor?.Invoke(this, args);
+            }
+            finally
+            {
+                validating = false;
+            }
+
+            object converted = null;
+            if (args.Valid && (property == null || !BoundData.TryConvert(args.Value, property.PropertyType, out converted)))
+            {
+                args.Valid = false;
+                args.ErrorText = "Invalid value.";
+            }
+
+            if (!args.Valid)
+            {
+                host.ShowError(string.IsNullOrEmpty(args.ErrorText) ? "Invalid value." : args.ErrorText);
+                return false;
+            }
+
+            host.Close();
+            if (!OptionsBehavior.ReadOnly)
+            {
+                property.SetValue(row, converted);
+                CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(handle, column, converted));
+            }
+
+            table.Invalidate();
+            return true;
+        }
+
+        /// <summary>Closes the editor without storing its value.</summary>
+        public void HideEditor()
+        {
+            if (host?.Editor != null)
+            {
+                host.Close();
+                table.Invalidate();
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && bound != null)
+            {
+                bound.ListChanged -= OnListChanged;
+                bound = null;
+            }
+
+            base.Dispose(disposing);
+        }
+
+        /// <summary>Enter closes an open editor and Escape drops it; Enter or F2 opens one.</summary>
+        internal override bool ProcessKey(Keys keyData)
+        {
+            if (host?.Editor != null)
+            {
+                if (keyData == Keys.Enter)
+                {
+                    CloseEditor();
+                    return true;
+                }
+
+                if (keyData == Keys.Escape)
+                {
+                    HideEditor();
+                    return true;
+                }
+            }
+            else if (table != null && table.Focused && (keyData == Keys.Enter || keyData == Keys.F2))
+            {
+                ShowEditor();
+                return true;
+            }
+
+            return false;
+        }
+
+        /// <summary>Reads the rows of the data source again, orders and groups them, and repaints.</summary>
+        internal override void RefreshData()
+        {
+            if (table == null || Initializing)
+            {
+                return;
+            }
+
+            var list = BoundData.GetList(gridControl.DataSource);
+            if (!ReferenceEquals(list, records))
+            {
+                if (bound != null)
+                {
+                    bound.ListChanged -= OnListChanged;
+                }
+
+                records = list;
+                bound = list as IBindingList;
+                if (bound != null)
+                {
+                    bound.ListChanged += OnListChanged;
+                }
+            }
+
+            var group = GroupCount > 0 && SortInfo.Count > 0 ? SortInfo[0].Column : null;
+            var columns = Columns
+                .Where(x => x.Visible && x != group)
+                .OrderBy(x => x.VisibleIndex < 0 ? int.MaxValue : x.VisibleIndex)
+                .ThenBy(x => Columns.IndexOf(x))
+                .ToList();
+            syncing = true;
+            try
+            {
+                if (!columns.SequenceEqual(shownColumns) || table.ColumnCount != columns.Count)
+                {
+                    HideEditor();
+                    table.RowCount = 0;
+                    table.Columns.Clear();
+                    shownColumns.Clear();
+                    shownColumns.AddRange(columns);
+                    foreach (var column in columns)
+                    {
+                        table.Columns.Add(new DataGridViewTextBoxColumn
+                        {
+                            SortMode = DataGridViewColumnSortMode.NotSortable,
+                            AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill,
+                        });
+                    }
+                }
+
+                for (var c = 0; c < shownColumns.Count; c++)
+                {
+                    table.Columns[c].HeaderText = shownColumns[c].Caption;
+                    table.Columns[c].FillWeight = Math.Max(1, Math.Min(3000, shownColumns[c].Width));
+                }
+
+                if (RowHeight > 0)
+                {
+                    table.RowTemplate.Height = RowHeight;
+                }
+
+                if (ColumnPanelRowHeight > 0)
+                {
+                    table.ColumnHeadersHeight = ColumnPanelRowHeight;
+                }
+
+                Arrange(group);
+                if (shownColumns.Count == 0)
+                {
+                    table.RowCount = 0;
+                }
+                else if (table.RowCount != display.Count)
+                {
+                    if (host?.Editor != null)
+                    {
+                        HideEditor();
+                    }
+
+                    table.RowCount = display.Count;
+                }
+
+                for (var r = 0; r < display.Count && GroupRowHeight > 0 && r < table.RowCount; r++)
+                {
+                    if (display[r] < 0)
+                    {
+                        table.Rows[r].Height = GroupRowHeight;
+                    }
+                }
+            }
+            finally
+            {
+                syncing = false;
+            }
+
+            SyncCurrentCell();
+            table.Invalidate();
+        }
+
+        /// <summary>The editor of a cell: the column's, or the one CustomRowCellEdit picks.</summary>
+        internal RepositoryItem CellEditor(int rowHandle, GridColumn column)
+        {
+            if (column == null)
+            {
+                return null;
+            }
+
+            var args = new CustomRowCellEditEventArgs(rowHandle, column, column.ColumnEdit);
+            CustomRowCellEdit?.Invoke(this, args);
+            return args.RepositoryItem;
+        }
+
+        internal RepositoryItem ActiveItemAt(int rowHandle, GridColumn column)
+        {
+            return host?.Editor != null && rowHandle == editHandle && column == editColumn ? host.Item : null;
+        }
+
+        internal bool IsDataRow(int rowHandle)
+        {
+            return rowHandle >= 0 && rowHandle < records.Count;
+        }
+
+        private void Attach(DataGridView view)
+        {
+            table = view;
+            host = new CellEditorHost(table, CloseEditor);
+            boldFont = new Font(table.Font, FontStyle.Bold);
+            table.VirtualMode = true;
+            table.ReadOnly = true;
+            table.AllowUserToAddRows = false;
+            table.AllowUserToDeleteRows = false;
+            table.AllowUserToResizeRows = false;
+            table.RowHeadersVisible = false;
+            table.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            table.MultiSelect = false;
+            table.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            table.BackgroundColor = SystemColors.Window;
+            table.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            table.CellValueNeeded += OnCellValueNeeded;
+            table.CellPainting += OnCellPainting;
+            table.RowPostPaint += OnRowPostPaint;
+            table.CurrentCellChanged += OnCurrentCellChanged;
+            table.CellClick += OnCellClick;
+            table.MouseDoubleClick += OnMouseDoubleClick;
+            table.Scroll += (sender, e) => CloseEditor();
+            RefreshData();
+        }
+
+        /// <summary>Orders the rows by SortInfo and puts a group row before each run of equal group values.</summary>
+        private void Arrange(GridColumn group)
+        {
+            display.Clear();
+            groupValues.Clear();
+            IEnumerable<int> order = Enumerable.Range(0, records.Count);
+            IOrderedEnumerable<int> sorted = null;
+            foreach (var info in SortInfo.Where(x => x.SortOrder != ColumnSortOrder.None))
+            {
+                var field = info.Column.FieldName;
+                Func<int, object> key = i => GetRowCellValue(i, field);
+                var descending = info.SortOrder == ColumnSortOrder.Descending;
+                sorted = sorted == null
+                    ? (descending ? order.OrderByDescending(key, Comparer<object>.Default) : order.OrderBy(key, Comparer<object>.Default))
+                    : (descending ? sorted.ThenByDescending(key, Comparer<object>.Default) : sorted.ThenBy(key, Comparer<object>.Default));
+            }
+
+            object last = null;
+            foreach (var handle in sorted ?? order)
+            {
+                if (group != null)
+                {
+                    var value = GetRowCellValue(handle, group);
+                    if (groupValues.Count == 0 || !Equals(value, last))
+                    {
+                        groupValues.Add(value);
+                        display.Add(-groupValues.Count);
+                        last = value;
+                    }
+                }
+
+                display.Add(handle);
+            }
+        }
+
+        private string GroupText(int rowHandle)
+        {
+            var group = SortInfo[0].Column;
+            var value = groupValues[-rowHandle - 1];
+            var text = group.DisplayFormat.FormatType != FormatType.None
+                ? group.DisplayFormat.GetDisplayText(value)
+                : group.ColumnEdit?.GetDisplayText(value) ?? $"{value}";
+            return $"{group.Caption}: {text}";
+        }
+
+        private string DisplayText(int rowHandle, GridColumn column)
+        {
+            var value = GetRowCellValue(rowHandle, column);
+            string text;
+            if (column.DisplayFormat.FormatType != FormatType.None)
+            {
+                text = column.DisplayFormat.GetDisplayText(value);
+            }
+            else
+            {
+                var editor = CellEditor(rowHandle, column);
+                text = editor != null ? editor.GetDisplayText(value) : value == null ? "" : $"{value}";
+            }
+
+            var args = new CustomColumnDisplayTextEventArgs(column, value, text, rowHandle);
+            CustomColumnDisplayText?.Invoke(this, args);
+            return args.DisplayText;
+        }
+
+        private bool CanEdit(int rowHandle, GridColumn column)
+        {
+            if (column == null || !IsDataRow(rowHandle) || !OptionsBehavior.Editable || OptionsBehavior.ReadOnly ||
+                !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly)
+            {
+                return false;
+            }
+
+            var property = BoundData.Find(records[rowHandle], column.FieldName);
+            return property != null && !property.IsReadOnly;
+        }
+
+        private void SyncCurrentCell()
+        {
+            if (table == null)
+            {
+                return;
+            }
+
+            var r = display.IndexOf(FocusedRowHandle);
+            var c = shownColumns.IndexOf(FocusedColumn);
+            if (c < 0)
+            {
+                c = table.CurrentCell?.ColumnIndex ?? 0;
+            }
+
+            if (r < 0 || r >= table.RowCount || c < 0 || c >= table.ColumnCount)
+            {
+                return;
+            }
+
+            if (table.CurrentCell != null && table.CurrentCell.RowIndex == r && table.CurrentCell.ColumnIndex == c)
+            {
+                return;
+            }
+
+            syncing = true;
+            try
+            {
+                table.CurrentCell = table[c, r];
+            }
+            catch (InvalidOperationException)
+            {
+            }
+            finally
+            {
+                syncing = false;
+            }
+        }
+
+        private void OnCellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.RowIndex >= display.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count)
+            {
+                return;
+            }
+
+            var handle = display[e.RowIndex];
+            e.Value = handle < 0 ? "" : DisplayText(handle, shownColumns[e.ColumnIndex]);
+        }
+
+        private void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.RowIndex >= display.Count || display[e.RowIndex] >= 0)
+            {
+                return;
+            }
+
+            // A group row is one band across all columns; its caption is drawn after the cells.
+            using (var brush = new SolidBrush(SystemColors.Control))
+            {
+                e.Graphics.FillRectangle(brush, e.CellBounds);
+            }
+
+            e.Handled = true;
+        }
+
+        private void OnRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.RowIndex >= display.Count || display[e.RowIndex] >= 0)
+            {
+                return;
+            }
+
+            var bounds = new Rectangle(e.RowBounds.X + 6, e.RowBounds.Y, e.RowBounds.Width - 6, e.RowBounds.Height);
+            TextRenderer.DrawText(e.Graphics, GroupText(display[e.RowIndex]), boldFont, bounds, SystemColors.ControlText,
+                TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+        }
+
+        private void OnCurrentCellChanged(object sender, EventArgs e)
+        {
+            var cell = table.CurrentCell;
+            if (syncing || cell == null || cell.RowIndex < 0 || cell.RowIndex >= display.Count)
+            {
+                return;
+            }
+
+            focusedHandle = display[cell.RowIndex];
+            if (cell.ColumnIndex >= 0 && cell.ColumnIndex < shownColumns.Count)
+            {
+                focusedColumn = shownColumns[cell.ColumnIndex];
+            }
+        }
+
+        private void OnCellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && host.Editor == null)
+            {
+                ShowEditor();
+            }
+        }
+
+        private void OnMouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            DoubleClick?.Invoke(this, new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta));
+        }
+
+        private void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (table.InvokeRequired)
+            {
+                table.BeginInvoke(new Action(RefreshData));
+                return;
+            }
+
+            RefreshData();
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    /// <summary>What the view shows: its rows and, per row, the editor of each cell.</summary>
+    public class GridViewInfo
+    {
+        internal GridViewInfo(GridView view)
+        {
+            RowsInfo = new GridRowInfoCollection(view);
+        }
+
+        public GridRowInfoCollection RowsInfo { get; }
+    }
+
+    public class GridRowInfoCollection
+    {
+        private readonly GridView view;
+
+        internal GridRowInfoCollection(GridView view)
+        {
+            this.view = view;
+        }
+
+        public GridRowInfo FindRow(int rowHandle)
+        {
+            return view.IsDataRow(rowHandle) ? new GridDataRowInfo(view, rowHandle) : null;
+        }
+    }
+
+    public class GridRowInfo
+    {
+        internal GridRowInfo(GridView view, int rowHandle)
+        {
+            RowHandle = rowHandle;
+            Cells = new GridCellInfoCollection(view, rowHandle);
+        }
+
+        public int RowHandle { get; }
+        public GridCellInfoCollection Cells { get; }
+    }
+
+    public class GridDataRowInfo : GridRowInfo
+    {
+        internal GridDataRowInfo(GridView view, int rowHandle)
+            : base(view, rowHandle)
+        {
+        }
+    }
+
+    public class GridCellInfoCollection
+    {
+        private readonly GridView view;
+        private readonly int rowHandle;
+
+        internal GridCellInfoCollection(GridView view, int rowHandle)
+        {
+            this.view = view;
+            this.rowHandle = rowHandle;
+        }
+
+        public GridCellInfo this[GridColumn column] =>
+            new GridCellInfo(column, view.ActiveItemAt(rowHandle, column) ?? view.CellEditor(rowHandle, column));
+    }
+
+    public class GridCellInfo
+    {
+        internal GridCellInfo(GridColumn column, RepositoryItem editor)
+        {
+            Column = column;
+            Editor = editor;
+        }
+
+        public GridColumn Column { get; }
+        public RepositoryItem Editor { get; }
+    }
+
+    public class GridHitInfo
+    {
+        public bool InRow { get; internal set; }
+        public int RowHandle { get; internal set; } = int.MinValue;
+        public GridColumn Column { get; internal set; }
+    }
+}

@@ -1,0 +1,297 @@
+// Stand-in for the UI library the programs use (not available here): what the grid and the
+// vertical grid share. Bound objects are read and written through their public properties by
+// field name, and a cell is edited by hosting its repository editor over the cell.
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    /// <summary>Raised by a grid before an edited value is stored. Valid = false keeps the editor open.</summary>
+    public class BaseContainerValidateEditorEventArgs : EventArgs
+    {
+        public BaseContainerValidateEditorEventArgs(object value)
+        {
+            Value = value;
+        }
+
+        public object Value { get; set; }
+        public bool Valid { get; set; } = true;
+        public string ErrorText { get; set; } = "";
+    }
+
+    public delegate void BaseContainerValidateEditorEventHandler(object sender, BaseContainerValidateEditorEventArgs e);
+}
+
+namespace DevExpress.Utils
+{
+    /// <summary>Mouse arguments the grids pass with their click events.</summary>
+    public class DXMouseEventArgs : MouseEventArgs
+    {
+        public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta)
+            : base(buttons, clicks, x, y, delta)
+        {
+        }
+    }
+}
+
+namespace DevExpress.Data
+{
+    internal static class BoundData
+    {
+        public static readonly IList Empty = new object[0];
+
+        /// <summary>The rows of a data source: a list, or the list of a list source (a DataTable).</summary>
+        public static IList GetList(object dataSource)
+        {
+            if (dataSource is IListSource source)
+            {
+                return source.GetList() ?? Empty;
+            }
+
+            return dataSource as IList ?? Empty;
+        }
+
+        public static PropertyDescriptor Find(object item, string fieldName)
+        {
+            if (item == null || string.IsNullOrEmpty(fieldName))
+            {
+                return null;
+            }
+
+            return TypeDescriptor.GetProperties(item).Find(fieldName, false);
+        }
+
+        public static object GetValue(object item, string fieldName)
+        {
+            return Find(item, fieldName)?.GetValue(item);
+        }
+
+        /// <summary>Converts an editor's value to the type of the field it is stored in.</summary>
+        public static bool TryConvert(object value, Type type, out object result)
+        {
+            result = null;
+            var target = Nullable.GetUnderlyingType(type) ?? type;
+            try
+            {
+                if (value == null || value is DBNull)
+                {
+                    return !type.IsValueType || target != type;
+                }
+
+                if (target.IsInstanceOfType(value))
+                {
+                    result = value;
+                    return true;
+                }
+
+                if (value is string text)
+                {
+                    if (target == typeof(object))
+                    {
+                        result = text;
+                        return true;
+                    }
+
+                    text = text.Trim();
+                    if (text.Length == 0)
+                    {
+                        return target != type;
+                    }
+
+                    var converter = TypeDescriptor.GetConverter(target);
+                    if (!converter.CanConvertFrom(typeof(string)))
+                    {
+                        return false;
+                    }
+
+                    result = converter.ConvertFromString(null, CultureInfo.CurrentCulture, text);
+                    return true;
+                }
+
+                if (target == typeof(string))
+                {
+                    result = Convert.ToString(value, CultureInfo.CurrentCulture);
+                    return true;
+                }
+
+                if (target.IsEnum)
+                {
+                    result = Enum.ToObject(target, Convert.ChangeType(value, Enum.GetUnderlyingType(target), CultureInfo.InvariantCulture));
+                    return true;
+                }
+
+                if (value.GetType().IsEnum)
+                {
+                    value = Convert.ChangeType(value, Enum.GetUnderlyingType(value.GetType()), CultureInfo.InvariantCulture);
+                }
+
+                result = Convert.ChangeType(value, target, CultureInfo.CurrentCulture);
+                return true;
+            }
+            catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is ArgumentException || ex is NotSupportedException)
+            {
+                result = null;
+                return false;
+            }
+        }
+
+        /// <summary>The editor a cell gets when its row or column names none: a list of the names of
+        /// an enum, a check box for a flag, a text box otherwise.</summary>
+        public static RepositoryItem DefaultEditor(Type type)
+        {
+            var target = Nullable.GetUnderlyingType(type) ?? type;
+            if (target.IsEnum)
+            {
+                var combo = new RepositoryItemComboBox { TextEditStyle = TextEditStyles.DisableTextEditor };
+                combo.Items.AddRange(Enum.GetValues(target));
+                return combo;
+            }
+
+            if (target == typeof(bool))
+            {
+                return new RepositoryItemCheckEdit();
+            }
+
+            return new RepositoryItemTextEdit();
+        }
+    }
+
+    /// <summary>
+    /// Holds the editor open over a grid cell. Leaving the editor asks the grid to close it; when
+    /// the grid refuses (an invalid value) the editor keeps the focus and shows the error.
+    /// </summary>
+    internal sealed class CellEditorHost
+    {
+        private readonly Control owner;
+        private readonly Func<bool> close;
+        private readonly ToolTip tip = new ToolTip();
+
+        public CellEditorHost(Control owner, Func<bool> close)
+        {
+            this.owner = owner;
+            this.close = close;
+        }
+
+        public BaseEdit Editor { get; private set; }
+
+        public RepositoryItem Item { get; private set; }
+
+        public object StartValue { get; private set; }
+
+        /// <summary>Puts the item's editor over the cell bounds; false when the item makes none.</summary>
+        public bool Open(RepositoryItem item, object value, Rectangle bounds)
+        {
+            var editor = item.CreateEditor();
+            if (editor == null)
+            {
+                return false;
+            }
+
+            editor.EditValue = value;
+            editor.Bounds = bounds;
+            Item = item;
+            StartValue = editor.EditValue;
+            Editor = editor;
+            owner.Controls.Add(editor);
+            editor.BringToFront();
+            editor.Leave += OnEditorLeave;
+            if (item is RepositoryItemPopupContainerEdit popup)
+            {
+                popup.QueryResultValue += OnPopupResult;
+            }
+
+            editor.Focus();
+            return true;
+        }
+
+        public void ShowError(string text)
+        {
+            var editor = Editor;
+            editor.ErrorText = text;
+            if (editor.IsHandleCreated && editor.Visible)
+            {
+                tip.Show(text, editor, 0, editor.Height, 4000);
+            }
+        }
+
+        public void Close()
+        {
+            var editor = Editor;
+            if (editor == null)
+            {
+                return;
+            }
+
+            if (Item is RepositoryItemPopupContainerEdit popup)
+            {
+                popup.QueryResultValue -= OnPopupResult;
+            }
+
+            Editor = null;
+            Item = null;
+            editor.Leave -= OnEditorLeave;
+            if (editor.IsHandleCreated)
+            {
+                tip.Hide(editor);
+            }
+
+            if (editor.ContainsFocus && owner.CanFocus)
+            {
+                owner.Focus();
+            }
+
+            // The editor may be closing from inside one of its own events, so it is removed
+            // once that event has returned.
+            editor.Visible = false;
+            if (owner.IsHandleCreated && !owner.IsDisposed)
+            {
+                owner.BeginInvoke(new Action(() => Remove(editor)));
+            }
+            else
+            {
+                Remove(editor);
+            }
+        }
+
+        private void Remove(BaseEdit editor)
+        {
+            owner.Controls.Remove(editor);
+            editor.Dispose();
+        }
+
+        /// <summary>A popup that closed with a result ends the edit once the editor holds that result.</summary>
+        private void OnPopupResult(object sender, QueryResultValueEventArgs e)
+        {
+            if (sender == Editor && owner.IsHandleCreated && !owner.IsDisposed)
+            {
+                owner.BeginInvoke(new Action(() =>
+                {
+                    if (sender == Editor)
+                    {
+                        close();
+                    }
+                }));
+            }
+        }
+
+        private void OnEditorLeave(object sender, EventArgs e)
+        {
+            if (sender != Editor || close())
+            {
+                return;
+            }
+
+            if (owner.IsHandleCreated && !owner.IsDisposed)
+            {
+                owner.BeginInvoke(new Action(() => Editor?.Focus()));
+            }
+        }
+    }
+}
