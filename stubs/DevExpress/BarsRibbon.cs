@@ -205,7 +205,7 @@ namespace DevExpress.XtraBars.Ribbon
                 tabs.TabPages.Remove(old);
                 old.Dispose();
             }
-            var height = Math.Max(60, Height - 34);
+            var height = Math.Max(60, Height - 40);
             foreach (var page in Pages)
             {
                 var tabPage = new TabPage(page.Text);
@@ -249,11 +249,11 @@ namespace DevExpress.XtraBars.Ribbon
                 var view = link.Item.CreateView(link, BarHost.Ribbon, Images);
                 views.Add(view);
                 var item = view.Strip;
-                var width = Math.Max(link.Item.LargeWidth, TextRenderer.MeasureText(item.Text, item.Font).Width + 24);
-                width = Math.Max(width, item.GetPreferredSize(Size.Empty).Width + 8);
+                strip.Items.Add(item);
+                var width = Math.Max(link.Item.LargeWidth, TextRenderer.MeasureText(item.Text, item.Font).Width + 16);
+                if (item is ToolStripDropDownItem) width = Math.Max(width, item.GetPreferredSize(Size.Empty).Width + 8);
                 item.AutoSize = false;
                 item.Size = new Size(Math.Max(width, 48), stripHeight - 10);
-                strip.Items.Add(item);
             }
             var stripWidth = strip.Items.Cast<ToolStripItem>().Sum(i => i.Width + i.Margin.Horizontal) + strip.Padding.Horizontal + 16;
             var box = new GroupBox { Text = group.Text, Visible = group.Visible };

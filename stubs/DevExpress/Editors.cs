@@ -5,6 +5,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -426,7 +427,13 @@ namespace DevExpress.XtraEditors
     /// </summary>
     public abstract class PopupBaseEdit : ButtonEdit
     {
+        // Closing from code through the drop-down's own dismissal also hands the keyboard back,
+        // which a plain Close does not do everywhere.
+        private static readonly MethodInfo Dismiss = typeof(ToolStripDropDown).GetMethod("Dismiss",
+            BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(ToolStripDropDownCloseReason) }, null);
+
         private ToolStripDropDown dropDown;
+        private ToolStripControlHost host;
         private Control content;
         private bool accept;
         private int closedAt;
@@ -452,11 +459,11 @@ namespace DevExpress.XtraEditors
 
         public new RepositoryItemPopupBase Properties => (RepositoryItemPopupBase)base.Properties;
 
-        public bool IsPopupOpen => dropDown != null;
+        public bool IsPopupOpen => content != null;
 
         public void ShowPopup()
         {
-            if (dropDown != null || Properties.ReadOnly || !Enabled)
+            if (content != null || Properties.ReadOnly || !Enabled)
             {
                 return;
             }
@@ -467,35 +474,31 @@ namespace DevExpress.XtraEditors
                 return;
             }
 
+            if (dropDown == null)
+            {
+                dropDown = new PopupDropDown(this) { AutoSize = false, Padding = Padding.Empty };
+                dropDown.Closed += (sender, e) => OnDropDownClosed(e.CloseReason);
+            }
+
             content = popup;
             content.Size = size;
-            var host = new ToolStripControlHost(content)
+            host = new ToolStripControlHost(content)
             {
                 AutoSize = false,
                 Size = size,
                 Margin = Padding.Empty,
                 Padding = Padding.Empty
             };
-            dropDown = new PopupDropDown(this) { AutoSize = false, Padding = Padding.Empty };
             dropDown.Items.Add(host);
             dropDown.Size = new Size(size.Width + 2, size.Height + 2);
-            dropDown.Closed += (sender, e) => OnDropDownClosed(host, e.CloseReason);
             accept = true;
             dropDown.Show(this, new Point(0, Height));
             content.Focus();
         }
 
-        public void ClosePopup()
-        {
-            accept = true;
-            dropDown?.Close();
-        }
+        public void ClosePopup() => CloseDropDown(true);
 
-        public void CancelPopup()
-        {
-            accept = false;
-            dropDown?.Close();
-        }
+        public void CancelPopup() => CloseDropDown(false);
 
         /// <summary>The control to show in the popup and its size, or null to stay closed.</summary>
         internal abstract Control CreatePopup(out Size size);
@@ -524,26 +527,60 @@ namespace DevExpress.XtraEditors
         protected override void OnLeave(EventArgs e)
         {
             // Focus moving into the popup is not leaving the editor.
-            if (dropDown == null)
+            if (content == null)
             {
                 base.OnLeave(e);
             }
         }
 
-        private void OnDropDownClosed(ToolStripControlHost host, ToolStripDropDownCloseReason reason)
+        protected override void Dispose(bool disposing)
         {
-            var closing = dropDown;
-            dropDown = null;
+            if (disposing && dropDown != null)
+            {
+                CancelPopup();
+                dropDown.Dispose();
+                dropDown = null;
+            }
+
+            base.Dispose(disposing);
+        }
+
+        private void CloseDropDown(bool keepResult)
+        {
+            if (content == null)
+            {
+                return;
+            }
+
+            accept = keepResult;
+            var reason = keepResult ? ToolStripDropDownCloseReason.CloseCalled : ToolStripDropDownCloseReason.Keyboard;
+            if (Dismiss != null)
+            {
+                Dismiss.Invoke(dropDown, new object[] { reason });
+            }
+            else
+            {
+                dropDown.Close(reason);
+            }
+        }
+
+        private void OnDropDownClosed(ToolStripDropDownCloseReason reason)
+        {
+            if (content == null)
+            {
+                return;
+            }
+
             closedAt = Environment.TickCount;
-            closing.Items.Remove(host);
+            dropDown.Items.Remove(host);
             if (content.Parent != null)
             {
                 content.Parent.Controls.Remove(content);
             }
 
+            host = null;
             content = null;
             var accepted = accept && reason != ToolStripDropDownCloseReason.Keyboard;
-            BeginInvoke(new Action(closing.Dispose));
             // Give the keyboard back to this window unless another program took it.
             if (reason != ToolStripDropDownCloseReason.AppFocusChange)
             {

@@ -273,6 +273,7 @@ namespace DevExpress.XtraVerticalGrid
             table.BorderStyle = System.Windows.Forms.BorderStyle.None;
             table.CurrentCellChanged += OnCurrentCellChanged;
             table.CellClick += OnCellClick;
+            table.CellPainting += OnCellPainting;
             table.Scroll += (sender, e) => CloseEditor();
             Controls.Add(table);
         }
@@ -550,10 +551,7 @@ namespace DevExpress.XtraVerticalGrid
                         if (shown[r] is CategoryRow)
                         {
                             tableRow.DefaultCellStyle.BackColor = SystemColors.Control;
-                            tableRow.HeaderCell.Style.Font = boldFont;
                         }
-
-                        tableRow.HeaderCell.Style.Padding = new Padding(Depth(shown[r]) * 12, 0, 0, 0);
                     }
                 }
                 finally
@@ -621,7 +619,6 @@ namespace DevExpress.XtraVerticalGrid
             {
                 var row = shown[r];
                 var tableRow = table.Rows[r];
-                tableRow.HeaderCell.Value = Caption(row);
                 for (var c = 0; c < table.ColumnCount; c++)
                 {
                     var cell = tableRow.Cells[c];
@@ -746,6 +743,23 @@ namespace DevExpress.XtraVerticalGrid
 
             focusedRow = shown[cell.RowIndex];
             focusedRecord = cell.ColumnIndex;
+        }
+
+        /// <summary>Draws a row header: the caption, indented under its parent, bold for a category.</summary>
+        private void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.ColumnIndex != -1 || e.RowIndex < 0 || e.RowIndex >= shown.Count)
+            {
+                return;
+            }
+
+            var row = shown[e.RowIndex];
+            var indent = 4 + Depth(row) * 12;
+            var bounds = new Rectangle(e.CellBounds.X + indent, e.CellBounds.Y, Math.Max(0, e.CellBounds.Width - indent - 2), e.CellBounds.Height);
+            e.PaintBackground(e.CellBounds, false);
+            TextRenderer.DrawText(e.Graphics, Caption(row), row is CategoryRow ? boldFont : table.Font, bounds, SystemColors.ControlText,
+                TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            e.Handled = true;
         }
 
         private void OnCellClick(object sender, DataGridViewCellEventArgs e)
