@@ -30,11 +30,13 @@ case "${1:-}" in
         build
         runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net4*/xunit.console.exe | tail -n 1)
         result=0
+        rm -f tests/bin/results.xml
         xvfb-run -a -s "-screen 0 1280x1024x24" stubs/with-device.sh \
             mono "$runner" tests/bin/MDCv2.Tests.dll -noshadow -parallel none -xml tests/bin/results.xml || result=$?
-        passed=$(grep -o 'result="Pass"' tests/bin/results.xml | wc -l)
-        failed=$(grep -o 'result="Fail"' tests/bin/results.xml | wc -l)
+        passed=$(grep -o 'result="Pass"' tests/bin/results.xml 2>/dev/null | wc -l || true)
+        failed=$(grep -o 'result="Fail"' tests/bin/results.xml 2>/dev/null | wc -l || true)
         echo "$passed passed, $failed failed"
+        [ "$passed" -gt 0 ] || result=1
         exit $result
         ;;
     mdcv2)

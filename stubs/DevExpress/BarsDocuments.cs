@@ -1,10 +1,8 @@
 // Stand-in for the UI library the programs use (not available here): the document manager and
 // its tabbed view, shown as a TabControl that fills the free area of the form, and the dock
 // manager. Styling members are accepted and ignored.
-using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;

@@ -249,15 +249,23 @@ namespace DevExpress.XtraBars.Ribbon
                 var view = link.Item.CreateView(link, BarHost.Ribbon, Images);
                 views.Add(view);
                 var item = view.Strip;
+                item.Font = strip.Font;
                 strip.Items.Add(item);
-                var width = Math.Max(link.Item.LargeWidth, TextRenderer.MeasureText(item.Text, item.Font).Width + 16);
+                var width = Math.Max(link.Item.LargeWidth, TextRenderer.MeasureText(item.Text, item.Font).Width + 10);
                 if (item is ToolStripDropDownItem) width = Math.Max(width, item.GetPreferredSize(Size.Empty).Width + 8);
                 item.AutoSize = false;
                 item.Size = new Size(Math.Max(width, 48), stripHeight - 10);
             }
-            var stripWidth = strip.Items.Cast<ToolStripItem>().Sum(i => i.Width + i.Margin.Horizontal) + strip.Padding.Horizontal + 16;
+            // The strip widens until every item fits on it rather than in the overflow.
+            strip.Size = new Size(strip.Items.Cast<ToolStripItem>().Sum(i => i.Width + i.Margin.Horizontal) + strip.Padding.Horizontal + 4, stripHeight);
+            strip.PerformLayout();
+            for (var tries = 0; tries < 20 && strip.Items.Cast<ToolStripItem>().Any(i => i.Placement != ToolStripItemPlacement.Main); tries++)
+            {
+                strip.Width += 8;
+                strip.PerformLayout();
+            }
             var box = new GroupBox { Text = group.Text, Visible = group.Visible };
-            var boxWidth = Math.Max(stripWidth + 12, TextRenderer.MeasureText(group.Text, box.Font).Width + 20);
+            var boxWidth = Math.Max(strip.Width + 12, TextRenderer.MeasureText(group.Text, box.Font).Width + 20);
             box.Size = new Size(boxWidth, height);
             strip.Bounds = new Rectangle(6, 18, boxWidth - 12, stripHeight);
             box.Controls.Add(strip);

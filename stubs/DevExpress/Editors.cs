@@ -19,6 +19,16 @@ namespace DevExpress.XtraEditors
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
 
+        /// <summary>
+        /// Not scaled by font: the designs are for the vendor's font at 96 dpi, and the fonts
+        /// here measure larger, so scaling would stretch a control past the room made for it.
+        /// </summary>
+        protected override bool ScaleChildren => false;
+
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+        }
+
         protected override void OnLoad(EventArgs e)
         {
             if (Appearance.Options.UseBackColor && !Appearance.BackColor.IsEmpty)
@@ -55,10 +65,7 @@ namespace DevExpress.XtraEditors
         /// <summary>Accepted and ignored; the stand-in has no shared styles.</summary>
         public object StyleController { get; set; }
 
-        /// <summary>True once the value has changed since this was last set to false.</summary>
-        public bool IsModified { get; set; }
-
-        public virtual object EditValue
+        public object EditValue
         {
             get => editValue;
             set => SetEditValue(value, false);
@@ -143,7 +150,6 @@ namespace DevExpress.XtraEditors
             }
 
             editValue = value;
-            IsModified = true;
             if (!fromInner)
             {
                 ShowEditValue();
@@ -165,8 +171,6 @@ namespace DevExpress.XtraEditors
             inner.KeyDown += (sender, e) => OnKeyDown(e);
             inner.KeyUp += (sender, e) => OnKeyUp(e);
             inner.KeyPress += (sender, e) => OnKeyPress(e);
-            inner.MouseDown += (sender, e) => OnMouseDown(e);
-            inner.DoubleClick += (sender, e) => OnDoubleClick(e);
             Controls.Add(inner);
         }
 
@@ -175,6 +179,8 @@ namespace DevExpress.XtraEditors
             base.OnCreateControl();
             ApplyProperties();
             ShowEditValue();
+            // The child may have resized itself while its window was made.
+            PerformLayout();
         }
 
         protected override void OnGotFocus(EventArgs e)
@@ -306,8 +312,10 @@ namespace DevExpress.XtraEditors
         internal MemoEdit(RepositoryItemMemoEdit properties) : base(properties)
         {
             Box.Multiline = true;
+            Box.AutoSize = false;
             Box.ScrollBars = ScrollBars.Vertical;
             Box.AcceptsReturn = true;
+            PerformLayout();
         }
 
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
@@ -327,7 +335,7 @@ namespace DevExpress.XtraEditors
     public class ButtonEdit : TextEdit
     {
         private readonly Panel buttonPanel = new Panel { Dock = DockStyle.Right, Width = 0 };
-        private int shownButtons = -1;
+        private string shownGlyphs;
 
         public ButtonEdit() : this(new RepositoryItemButtonEdit())
         {
@@ -348,19 +356,20 @@ namespace DevExpress.XtraEditors
         {
             base.ApplyProperties();
             var buttons = ShownButtons();
-            if (buttons.Length == shownButtons)
+            var glyphs = string.Join("|", Array.ConvertAll(buttons, Glyph));
+            if (glyphs == shownGlyphs)
             {
                 return;
             }
 
-            shownButtons = buttons.Length;
+            shownGlyphs = glyphs;
             buttonPanel.Controls.Clear();
             for (var i = buttons.Length - 1; i >= 0; i--)
             {
                 var editorButton = buttons[i];
-                var button = new Button
+                var button = new GlyphButton
                 {
-                    Text = Glyph(editorButton),
+                    Glyph = Glyph(editorButton),
                     Dock = DockStyle.Left,
                     Width = 20,
                     TabStop = false,
@@ -380,9 +389,26 @@ namespace DevExpress.XtraEditors
 
         internal virtual void OnButtonClick(EditorButton button)
         {
-            var e = new ButtonPressedEventArgs(button);
-            ButtonClick?.Invoke(this, e);
-            Properties.RaiseButtonClick(this, e);
+            ButtonClick?.Invoke(this, new ButtonPressedEventArgs(button));
+        }
+
+        /// <summary>A small button that draws its glyph centred, however low it is.</summary>
+        private sealed class GlyphButton : Button
+        {
+            public GlyphButton()
+            {
+                // Without a back buffer, as for SimpleButton.
+                SetStyle(ControlStyles.OptimizedDoubleBuffer, false);
+            }
+
+            public string Glyph { get; set; }
+
+            protected override void OnPaint(PaintEventArgs pevent)
+            {
+                base.OnPaint(pevent);
+                TextRenderer.DrawText(pevent.Graphics, Glyph, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
+            }
         }
 
         private static string Glyph(EditorButton button)
@@ -493,7 +519,10 @@ namespace DevExpress.XtraEditors
             dropDown.Size = new Size(size.Width + 2, size.Height + 2);
             accept = true;
             dropDown.Show(this, new Point(0, Height));
-            content.Focus();
+            if (!content.Focus())
+            {
+                content.SelectNextControl(null, true, true, true, false);
+            }
         }
 
         public void ClosePopup() => CloseDropDown(true);
@@ -582,14 +611,13 @@ namespace DevExpress.XtraEditors
             content = null;
             var accepted = accept && reason != ToolStripDropDownCloseReason.Keyboard;
             // Give the keyboard back to this window unless another program took it.
-            if (reason != ToolStripDropDownCloseReason.AppFocusChange)
+            if (!Disposing && !IsDisposed && reason != ToolStripDropDownCloseReason.AppFocusChange)
             {
                 FindForm()?.Activate();
-            }
-
-            if (!IsDisposed && Box.CanFocus)
-            {
-                Box.Focus();
+                if (Box.CanFocus)
+                {
+                    Box.Focus();
+                }
             }
 
             PopupClosed(accepted);
@@ -602,6 +630,7 @@ namespace DevExpress.XtraEditors
             public PopupDropDown(PopupBaseEdit owner)
             {
                 this.owner = owner;
+                SetStyle(ControlStyles.OptimizedDoubleBuffer, false);
             }
 
             protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
@@ -806,11 +835,6 @@ namespace DevExpress.XtraEditors
             combo.DropDownStyle = Properties.TextEditStyle == TextEditStyles.Standard && !Properties.ReadOnly
                 ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
             combo.Enabled = !Properties.ReadOnly;
-            if (Properties.DropDownItemHeight > 0)
-            {
-                combo.ItemHeight = Properties.DropDownItemHeight;
-            }
-
             combo.BeginUpdate();
             combo.Items.Clear();
             foreach (var item in Properties.Items)
@@ -888,11 +912,6 @@ namespace DevExpress.XtraEditors
         {
             showing = true;
             combo.Enabled = !Properties.ReadOnly;
-            if (Properties.DropDownItemHeight > 0)
-            {
-                combo.ItemHeight = Properties.DropDownItemHeight;
-            }
-
             rows = Properties.GetRows();
             combo.BeginUpdate();
             combo.Items.Clear();
@@ -980,7 +999,6 @@ namespace DevExpress.XtraEditors
         {
             spin.Locked = Properties.ReadOnly;
             spin.ReadOnly = Properties.ReadOnly || Properties.TextEditStyle != TextEditStyles.Standard;
-            spin.Increment = Properties.Increment;
             spin.TextAlign = TextEdit.ToAlignment(Properties.Appearance.TextOptions.HAlignment);
             ApplyAppearance(spin);
             var limited = Properties.Limit(Value);
@@ -1063,7 +1081,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A check box editor; EditValue is Checked.</summary>
     public class CheckEdit : BaseEdit
     {
-        private readonly CheckBox box = new CheckBox();
+        private readonly CheckBox box = new PlainCheckBox();
         private bool showing;
 
         public CheckEdit() : this(new RepositoryItemCheckEdit())
@@ -1142,6 +1160,15 @@ namespace DevExpress.XtraEditors
             base.OnEditValueChanged();
             CheckedChanged?.Invoke(this, EventArgs.Empty);
         }
+
+        private sealed class PlainCheckBox : CheckBox
+        {
+            public PlainCheckBox()
+            {
+                // Without a back buffer, as for SimpleButton.
+                SetStyle(ControlStyles.OptimizedDoubleBuffer, false);
+            }
+        }
     }
 
     /// <summary>
@@ -1150,7 +1177,7 @@ namespace DevExpress.XtraEditors
     /// </summary>
     public class TrackBarControl : BaseEdit
     {
-        private const int LabelHeight = 14;
+        private const int LabelHeight = 16;
         private readonly TrackBar bar = new TrackBar { AutoSize = false, TickStyle = TickStyle.BottomRight };
         private bool showing;
 
@@ -1296,7 +1323,7 @@ namespace DevExpress.XtraEditors
             {
                 foreach (var label in Properties.Labels)
                 {
-                    if (!label.Visible || string.IsNullOrEmpty(label.Label))
+                    if (string.IsNullOrEmpty(label.Label))
                     {
                         continue;
                     }
@@ -1332,12 +1359,6 @@ namespace DevExpress.XtraEditors
         }
 
         public new RepositoryItemProgressBar Properties => (RepositoryItemProgressBar)base.Properties;
-
-        public int Position
-        {
-            get => (int)EditValue;
-            set => EditValue = value;
-        }
 
         protected override string GetText() => Properties.ShowTitle ? $"{Percent()}%" : "";
 

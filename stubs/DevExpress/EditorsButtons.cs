@@ -13,13 +13,9 @@ namespace DevExpress.XtraEditors
 {
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
 
-    public enum ImageAlignToText
-    {
-        None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom,
-        TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight
-    }
+    public enum ImageAlignToText { None, LeftCenter, RightCenter }
 
-    public enum ImageLocation { Default, TopCenter, MiddleLeft, MiddleCenter, MiddleRight, BottomCenter, AboveText }
+    public enum ImageLocation { Default, AboveText }
 
     public enum Alignment { Default, Near, Center, Far }
 
@@ -113,6 +109,9 @@ namespace DevExpress.XtraEditors
     {
         public SimpleButton()
         {
+            // Without a back buffer: one left behind by a button never disposed can fail when
+            // it is finalized at exit.
+            SetStyle(ControlStyles.OptimizedDoubleBuffer, false);
             ImageOptions = new SimpleButtonImageOptions(UpdateImage);
         }
 
@@ -152,7 +151,7 @@ namespace DevExpress.XtraEditors
                 return;
             }
 
-            var above = ImageOptions.Location == ImageLocation.AboveText || ImageOptions.Location == ImageLocation.TopCenter;
+            var above = ImageOptions.Location == ImageLocation.AboveText;
             TextImageRelation = above ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText;
             ImageAlign = above ? ContentAlignment.TopCenter : ContentAlignment.MiddleLeft;
             TextAlign = above ? ContentAlignment.BottomCenter : ContentAlignment.MiddleCenter;
@@ -166,8 +165,6 @@ namespace DevExpress.XtraEditors
     public class CheckButton : SimpleButton
     {
         private bool isChecked;
-
-        public event EventHandler CheckedChanged;
 
         public int GroupIndex { get; set; } = -1;
 
@@ -194,7 +191,6 @@ namespace DevExpress.XtraEditors
                 }
 
                 Invalidate();
-                CheckedChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -275,6 +271,8 @@ namespace DevExpress.XtraEditors
 
         public LabelControl()
         {
+            // Without a back buffer, as for SimpleButton.
+            SetStyle(ControlStyles.OptimizedDoubleBuffer, false);
             ImageOptions = new LabelControlImageOptions(Invalidate);
             AutoSize = true;
         }
@@ -308,23 +306,34 @@ namespace DevExpress.XtraEditors
 
         protected override void OnPaint(PaintEventArgs e)
         {
+            // Drawn here rather than by Label, which leaves out a line that is a little too high
+            // for the label.
+            var bounds = new Rectangle(Padding.Left, Padding.Top, Math.Max(0, Width - Padding.Horizontal),
+                Math.Max(0, Height - Padding.Vertical));
             var image = ImageOptions.Resolve();
-            if (image == null)
+            if (image != null)
             {
-                base.OnPaint(e);
-                return;
+                var imageRight = ImageAlignToText == ImageAlignToText.RightCenter;
+                var x = imageRight ? bounds.Right - image.Width : bounds.X;
+                e.Graphics.DrawImage(image, x, (Height - image.Height) / 2, image.Width, image.Height);
+                var offset = image.Width + IndentBetweenImageAndText;
+                bounds = imageRight
+                    ? new Rectangle(bounds.X, bounds.Y, Math.Max(0, bounds.Width - offset), bounds.Height)
+                    : new Rectangle(bounds.X + offset, bounds.Y, Math.Max(0, bounds.Width - offset), bounds.Height);
             }
 
-            var imageRight = ImageAlignToText == ImageAlignToText.RightCenter || ImageAlignToText == ImageAlignToText.RightTop ||
-                ImageAlignToText == ImageAlignToText.RightBottom;
-            var x = imageRight ? Width - Padding.Right - image.Width : Padding.Left;
-            e.Graphics.DrawImage(image, x, (Height - image.Height) / 2, image.Width, image.Height);
-            var offset = image.Width + IndentBetweenImageAndText;
-            var textBounds = imageRight
-                ? new Rectangle(0, 0, Width - offset, Height)
-                : new Rectangle(Padding.Left + offset, 0, Math.Max(0, Width - Padding.Left - offset), Height);
-            TextRenderer.DrawText(e.Graphics, Text, Font, textBounds, ForeColor,
-                TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+            var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding |
+                (autoSizeMode == LabelAutoSizeMode.Vertical ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
+            if (image == null && TextAlign == ContentAlignment.MiddleCenter)
+            {
+                flags |= TextFormatFlags.HorizontalCenter;
+            }
+            else if (image == null && TextAlign == ContentAlignment.MiddleRight)
+            {
+                flags |= TextFormatFlags.Right;
+            }
+
+            TextRenderer.DrawText(e.Graphics, Text, Font, bounds, Enabled ? ForeColor : SystemColors.GrayText, flags);
         }
 
         private void ApplyAppearance()

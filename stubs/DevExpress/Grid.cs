@@ -88,9 +88,17 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override void Dispose(bool disposing)
         {
-            return (mainView?.ProcessKey(keyData) ?? false) || base.ProcessCmdKey(ref msg, keyData);
+            if (disposing)
+            {
+                foreach (var view in ViewCollection.Append(mainView).Where(x => x != null).Distinct().ToList())
+                {
+                    view.Dispose();
+                }
+            }
+
+            base.Dispose(disposing);
         }
     }
 }
@@ -270,11 +278,6 @@ namespace DevExpress.XtraGrid.Views.Base
         internal virtual void RefreshData()
         {
         }
-
-        internal virtual bool ProcessKey(Keys keyData)
-        {
-            return false;
-        }
     }
 
     public class CellValueChangedEventArgs : EventArgs
@@ -356,7 +359,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// Rows and columns over the grid control's data source. A row handle is the row's index in
     /// the data source; rows are shown in SortInfo order, and with GroupCount 1 under a caption
     /// row per value of the first sorted column (group rows have negative handles). A click or
-    /// F2/Enter on a cell opens its editor; Enter or leaving the editor validates the value
+    /// F2 on a cell opens its editor; Enter or leaving the editor validates the value
     /// (ValidatingEditor), stores it through the row's property and raises CellValueChanged;
     /// Escape drops the edit.
     /// </summary>
@@ -459,7 +462,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             return BoundData.GetValue(RowAt(rowHandle), fieldName);
         }
 
-        public object GetRowCellValue(int rowHandle, GridColumn column)
+        private object CellValue(int rowHandle, GridColumn column)
         {
             return GetRowCellValue(rowHandle, column?.FieldName);
         }
@@ -488,17 +491,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
 
             var hit = table.HitTest(point.X, point.Y);
-            if (hit.RowIndex >= 0 && hit.RowIndex < display.Count &&
-                (hit.Type == DataGridViewHitTestType.Cell || hit.Type == DataGridViewHitTestType.RowHeader))
-            {
-                info.InRow = true;
-                info.RowHandle = display[hit.RowIndex];
-                if (hit.ColumnIndex >= 0 && hit.ColumnIndex < shownColumns.Count)
-                {
-                    info.Column = shownColumns[hit.ColumnIndex];
-                }
-            }
-
+            info.InRow = hit.Type == DataGridViewHitTestType.Cell && hit.RowIndex >= 0 && hit.RowIndex < display.Count;
             return info;
         }
 
@@ -525,12 +518,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             var r = display.IndexOf(handle);
             var c = shownColumns.IndexOf(column);
             var bounds = r >= 0 && c >= 0 ? table.GetCellDisplayRectangle(c, r, false) : Rectangle.Empty;
-            host.Open(item, GetRowCellValue(handle, column), bounds);
+            host.Open(item, CellValue(handle, column), bounds);
         }
 
         /// <summary>
-        /// Ends the edit: an unchanged value just closes the editor; a changed one is validated,
-        /// stored and reported. Returns false, leaving the editor open, when the value is refused.
+        /// Ends the edit: a value equal to the stored one just closes the editor; a changed one is
+        /// validated, stored and reported. Returns false, leaving the editor open, when the value
+        /// is refused.
         /// </summary>
         public bool CloseEditor()
         {
@@ -545,17 +539,18 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return false;
             }
 
+            var handle = editHandle;
+            var column = editColumn;
+            var row = RowAt(handle);
+            var property = BoundData.Find(row, column.FieldName);
             var value = editor.EditValue;
-            if (Equals(value, host.StartValue))
+            if (Equals(value, host.StartValue) || (property != null &&
+                BoundData.TryConvert(value, property.PropertyType, out var same) && Equals(same, property.GetValue(row))))
             {
                 HideEditor();
                 return true;
             }
 
-            var handle = editHandle;
-            var column = editColumn;
-            var row = RowAt(handle);
-            var property = BoundData.Find(row, column.FieldName);
             var args = new BaseContainerValidateEditorEventArgs(value);
             validating = true;
             try
@@ -581,12 +576,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
 
             host.Close();
-            if (!OptionsBehavior.ReadOnly)
-            {
-                property.SetValue(row, converted);
-                CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(handle, column, converted));
-            }
-
+            property.SetValue(row, converted);
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(handle, column, converted));
             table.Invalidate();
             return true;
         }
@@ -603,39 +594,18 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && bound != null)
+            if (disposing)
             {
-                bound.ListChanged -= OnListChanged;
-                bound = null;
+                host?.Dispose();
+                boldFont?.Dispose();
+                if (bound != null)
+                {
+                    bound.ListChanged -= OnListChanged;
+                    bound = null;
+                }
             }
 
             base.Dispose(disposing);
-        }
-
-        /// <summary>Enter closes an open editor and Escape drops it; Enter or F2 opens one.</summary>
-        internal override bool ProcessKey(Keys keyData)
-        {
-            if (host?.Editor != null)
-            {
-                if (keyData == Keys.Enter)
-                {
-                    CloseEditor();
-                    return true;
-                }
-
-                if (keyData == Keys.Escape)
-                {
-                    HideEditor();
-                    return true;
-                }
-            }
-            else if (table != null && table.Focused && (keyData == Keys.Enter || keyData == Keys.F2))
-            {
-                ShowEditor();
-                return true;
-            }
-
-            return false;
         }
 
         /// <summary>Reads the rows of the data source again, orders and groups them, and repaints.</summary>
@@ -762,7 +732,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void Attach(DataGridView view)
         {
             table = view;
-            host = new CellEditorHost(table, CloseEditor);
+            // A table of its own binding context: otherwise the first list editor put over a cell
+            // creates one and the table moves its current cell back to the first row.
+            table.BindingContext = new BindingContext();
+            host = new CellEditorHost(table, CloseEditor, HideEditor);
             boldFont = new Font(table.Font, FontStyle.Bold);
             table.VirtualMode = true;
             table.ReadOnly = true;
@@ -781,6 +754,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             table.CurrentCellChanged += OnCurrentCellChanged;
             table.CellClick += OnCellClick;
             table.MouseDoubleClick += OnMouseDoubleClick;
+            table.KeyDown += OnTableKeyDown;
             table.Scroll += (sender, e) => CloseEditor();
             RefreshData();
         }
@@ -796,10 +770,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 var field = info.Column.FieldName;
                 Func<int, object> key = i => GetRowCellValue(i, field);
-                var descending = info.SortOrder == ColumnSortOrder.Descending;
-                sorted = sorted == null
-                    ? (descending ? order.OrderByDescending(key, Comparer<object>.Default) : order.OrderBy(key, Comparer<object>.Default))
-                    : (descending ? sorted.ThenByDescending(key, Comparer<object>.Default) : sorted.ThenBy(key, Comparer<object>.Default));
+                var comparer = Comparer<object>.Default;
+                if (info.SortOrder == ColumnSortOrder.Descending)
+                {
+                    sorted = sorted == null ? order.OrderByDescending(key, comparer) : sorted.ThenByDescending(key, comparer);
+                }
+                else
+                {
+                    sorted = sorted == null ? order.OrderBy(key, comparer) : sorted.ThenBy(key, comparer);
+                }
             }
 
             object last = null;
@@ -807,7 +786,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 if (group != null)
                 {
-                    var value = GetRowCellValue(handle, group);
+                    var value = CellValue(handle, group);
                     if (groupValues.Count == 0 || !Equals(value, last))
                     {
                         groupValues.Add(value);
@@ -832,7 +811,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private string DisplayText(int rowHandle, GridColumn column)
         {
-            var value = GetRowCellValue(rowHandle, column);
+            var value = CellValue(rowHandle, column);
             string text;
             if (column.DisplayFormat.FormatType != FormatType.None)
             {
@@ -961,6 +940,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
+        private void OnTableKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F2 && e.Modifiers == Keys.None)
+            {
+                e.Handled = true;
+                ShowEditor();
+            }
+        }
+
         private void OnMouseDoubleClick(object sender, MouseEventArgs e)
         {
             DoubleClick?.Invoke(this, new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta));
@@ -1011,11 +999,9 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     {
         internal GridRowInfo(GridView view, int rowHandle)
         {
-            RowHandle = rowHandle;
             Cells = new GridCellInfoCollection(view, rowHandle);
         }
 
-        public int RowHandle { get; }
         public GridCellInfoCollection Cells { get; }
     }
 
@@ -1039,25 +1025,21 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         }
 
         public GridCellInfo this[GridColumn column] =>
-            new GridCellInfo(column, view.ActiveItemAt(rowHandle, column) ?? view.CellEditor(rowHandle, column));
+            new GridCellInfo(view.ActiveItemAt(rowHandle, column) ?? view.CellEditor(rowHandle, column));
     }
 
     public class GridCellInfo
     {
-        internal GridCellInfo(GridColumn column, RepositoryItem editor)
+        internal GridCellInfo(RepositoryItem editor)
         {
-            Column = column;
             Editor = editor;
         }
 
-        public GridColumn Column { get; }
         public RepositoryItem Editor { get; }
     }
 
     public class GridHitInfo
     {
         public bool InRow { get; internal set; }
-        public int RowHandle { get; internal set; } = int.MinValue;
-        public GridColumn Column { get; internal set; }
     }
 }

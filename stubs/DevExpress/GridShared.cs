@@ -123,7 +123,8 @@ namespace DevExpress.Data
 
                 if (target.IsEnum)
                 {
-                    result = Enum.ToObject(target, Convert.ChangeType(value, Enum.GetUnderlyingType(target), CultureInfo.InvariantCulture));
+                    var number = Convert.ChangeType(value, Enum.GetUnderlyingType(target), CultureInfo.InvariantCulture);
+                    result = Enum.ToObject(target, number);
                     return true;
                 }
 
@@ -135,7 +136,8 @@ namespace DevExpress.Data
                 result = Convert.ChangeType(value, target, CultureInfo.CurrentCulture);
                 return true;
             }
-            catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is ArgumentException || ex is NotSupportedException)
+            catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException ||
+                ex is ArgumentException || ex is NotSupportedException)
             {
                 result = null;
                 return false;
@@ -171,12 +173,15 @@ namespace DevExpress.Data
     {
         private readonly Control owner;
         private readonly Func<bool> close;
+        private readonly Action cancel;
         private readonly ToolTip tip = new ToolTip();
 
-        public CellEditorHost(Control owner, Func<bool> close)
+        /// <summary>close ends the edit keeping the value (false when refused); cancel drops it.</summary>
+        public CellEditorHost(Control owner, Func<bool> close, Action cancel)
         {
             this.owner = owner;
             this.close = close;
+            this.cancel = cancel;
         }
 
         public BaseEdit Editor { get; private set; }
@@ -202,6 +207,7 @@ namespace DevExpress.Data
             owner.Controls.Add(editor);
             editor.BringToFront();
             editor.Leave += OnEditorLeave;
+            editor.KeyDown += OnEditorKeyDown;
             if (item is RepositoryItemPopupContainerEdit popup)
             {
                 popup.QueryResultValue += OnPopupResult;
@@ -237,6 +243,7 @@ namespace DevExpress.Data
             Editor = null;
             Item = null;
             editor.Leave -= OnEditorLeave;
+            editor.KeyDown -= OnEditorKeyDown;
             if (editor.IsHandleCreated)
             {
                 tip.Hide(editor);
@@ -260,10 +267,38 @@ namespace DevExpress.Data
             }
         }
 
+        public void Dispose()
+        {
+            Close();
+            tip.Dispose();
+        }
+
         private void Remove(BaseEdit editor)
         {
             owner.Controls.Remove(editor);
             editor.Dispose();
+        }
+
+        /// <summary>Enter ends the edit, Escape drops it.</summary>
+        private void OnEditorKeyDown(object sender, KeyEventArgs e)
+        {
+            if (sender != Editor || e.Modifiers != Keys.None)
+            {
+                return;
+            }
+
+            if (e.KeyCode == Keys.Enter)
+            {
+                e.Handled = true;
+                e.SuppressKeyPress = true;
+                close();
+            }
+            else if (e.KeyCode == Keys.Escape)
+            {
+                e.Handled = true;
+                e.SuppressKeyPress = true;
+                cancel();
+            }
         }
 
         /// <summary>A popup that closed with a result ends the edit once the editor holds that result.</summary>

@@ -2,6 +2,7 @@
 // file and folder dialogs. Each has a static Answer hook: when a test sets it, nothing is shown and
 // the hook gives the answer.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
@@ -129,7 +130,7 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        private static void Layout(Form form, Label label, bool hasIcon, System.Collections.Generic.List<SimpleButton> buttons)
+        private static void Layout(Form form, Label label, bool hasIcon, List<SimpleButton> buttons)
         {
             var size = label.GetPreferredSize(new Size(420, 0));
             var top = Math.Max(label.Top + size.Height, hasIcon ? 48 : 0) + 20;

@@ -97,11 +97,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public partial class RepositoryItemButtonEdit
     {
-        public event ButtonPressedEventHandler ButtonClick;
-
         public override BaseEdit CreateEditor() => new ButtonEdit(this);
-
-        internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) => ButtonClick?.Invoke(sender, e);
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
@@ -158,8 +154,6 @@ namespace DevExpress.XtraEditors.Repository
                 OnPropertiesChanged();
             }
         }
-
-        public decimal Increment { get; set; } = 1;
 
         public override BaseEdit CreateEditor() => new SpinEdit(this);
 
@@ -303,7 +297,6 @@ namespace DevExpress.XtraEditors.Repository
         internal Type FlagsType { get; private set; }
 
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
-        public char SeparatorChar { get; set; } = ',';
 
         public override BaseEdit CreateEditor() => new CheckedComboBoxEdit(this);
 
@@ -332,7 +325,7 @@ namespace DevExpress.XtraEditors.Repository
         {
             var bits = ToBits(value);
             var names = Items.Where(item => IsChecked(item, bits)).Select(item => item.ToString()).ToList();
-            return names.Count > 0 ? string.Join(SeparatorChar + " ", names) : NullText;
+            return names.Count > 0 ? string.Join(", ", names) : NullText;
         }
 
         internal static long ToBits(object value)
@@ -516,7 +509,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public string Label { get; set; } = "";
         public int Value { get; set; }
-        public bool Visible { get; set; } = true;
     }
 
     public class TrackBarLabelCollection : Collection<TrackBarLabel>

@@ -44,7 +44,7 @@ namespace DevExpress.XtraVerticalGrid.Rows
         public FormatInfo Format { get; } = new FormatInfo();
     }
 
-    public class MultiEditorRowProperties : RowProperties
+    public class MultiEditorRowProperties
     {
         public string Name { get; set; } = "";
     }
@@ -229,8 +229,8 @@ namespace DevExpress.XtraVerticalGrid
     }
 
     /// <summary>
-    /// A grid whose records are columns and whose rows are the records' fields. A click or F2/Enter
-    /// on a cell opens the row's editor over it; Enter or leaving the editor validates the value
+    /// A grid whose records are columns and whose rows are the records' fields. A click or F2 on a
+    /// cell opens the row's editor over it; Enter or leaving the editor validates the value
     /// (ValidatingEditor), stores it through the record's property and raises CellValueChanged;
     /// Escape drops the edit.
     /// </summary>
@@ -257,8 +257,11 @@ namespace DevExpress.XtraVerticalGrid
         public VGridControl()
         {
             Rows = new VGridRows(this, null);
-            host = new CellEditorHost(table, CloseEditor);
+            host = new CellEditorHost(table, CloseEditor, HideEditor);
             boldFont = new Font(table.Font, FontStyle.Bold);
+            // A table of its own binding context: otherwise the first list editor put over a cell
+            // creates one and the table moves its current cell back to the first row.
+            table.BindingContext = new BindingContext();
             table.Dock = DockStyle.Fill;
             table.ReadOnly = true;
             table.AllowUserToAddRows = false;
@@ -274,6 +277,7 @@ namespace DevExpress.XtraVerticalGrid
             table.CurrentCellChanged += OnCurrentCellChanged;
             table.CellClick += OnCellClick;
             table.CellPainting += OnCellPainting;
+            table.KeyDown += OnTableKeyDown;
             table.Scroll += (sender, e) => CloseEditor();
             Controls.Add(table);
         }
@@ -409,8 +413,9 @@ namespace DevExpress.XtraVerticalGrid
         }
 
         /// <summary>
-        /// Ends the edit: an unchanged value just closes the editor; a changed one is validated,
-        /// stored and reported. Returns false, leaving the editor open, when the value is refused.
+        /// Ends the edit: a value equal to the stored one just closes the editor; a changed one is
+        /// validated, stored and reported. Returns false, leaving the editor open, when the value
+        /// is refused.
         /// </summary>
         public bool CloseEditor()
         {
@@ -425,16 +430,17 @@ namespace DevExpress.XtraVerticalGrid
                 return false;
             }
 
+            var row = editRow;
+            var recordIndex = editRecord;
+            var record = recordIndex < records.Count ? records[recordIndex] : null;
             var value = editor.EditValue;
-            if (Equals(value, host.StartValue))
+            if (Equals(value, host.StartValue) ||
+                (BoundData.TryConvert(value, FieldType(row, record), out var same) && Equals(same, GetValue(row, record))))
             {
                 HideEditor();
                 return true;
             }
 
-            var row = editRow;
-            var recordIndex = editRecord;
-            var record = recordIndex < records.Count ? records[recordIndex] : null;
             var args = new BaseContainerValidateEditorEventArgs(value);
             validating = true;
             try
@@ -476,37 +482,17 @@ namespace DevExpress.XtraVerticalGrid
             }
         }
 
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
-        {
-            if (host.Editor != null)
-            {
-                if (keyData == Keys.Enter)
-                {
-                    CloseEditor();
-                    return true;
-                }
-
-                if (keyData == Keys.Escape)
-                {
-                    HideEditor();
-                    return true;
-                }
-            }
-            else if (table.Focused && (keyData == Keys.Enter || keyData == Keys.F2))
-            {
-                ShowEditor();
-                return true;
-            }
-
-            return base.ProcessCmdKey(ref msg, keyData);
-        }
-
         protected override void Dispose(bool disposing)
         {
-            if (disposing && bound != null)
+            if (disposing)
             {
-                bound.ListChanged -= OnListChanged;
-                bound = null;
+                host.Dispose();
+                boldFont.Dispose();
+                if (bound != null)
+                {
+                    bound.ListChanged -= OnListChanged;
+                    bound = null;
+                }
             }
 
             base.Dispose(disposing);
@@ -551,6 +537,7 @@ namespace DevExpress.XtraVerticalGrid
                         if (shown[r] is CategoryRow)
                         {
                             tableRow.DefaultCellStyle.BackColor = SystemColors.Control;
+                            tableRow.DefaultCellStyle.SelectionBackColor = SystemColors.Control;
                         }
                     }
                 }
@@ -755,9 +742,11 @@ namespace DevExpress.XtraVerticalGrid
 
             var row = shown[e.RowIndex];
             var indent = 4 + Depth(row) * 12;
-            var bounds = new Rectangle(e.CellBounds.X + indent, e.CellBounds.Y, Math.Max(0, e.CellBounds.Width - indent - 2), e.CellBounds.Height);
+            var bounds = new Rectangle(e.CellBounds.X + indent, e.CellBounds.Y,
+                Math.Max(0, e.CellBounds.Width - indent - 2), e.CellBounds.Height);
+            var font = row is CategoryRow ? boldFont : table.Font;
             e.PaintBackground(e.CellBounds, false);
-            TextRenderer.DrawText(e.Graphics, Caption(row), row is CategoryRow ? boldFont : table.Font, bounds, SystemColors.ControlText,
+            TextRenderer.DrawText(e.Graphics, Caption(row), font, bounds, SystemColors.ControlText,
                 TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
             e.Handled = true;
         }
@@ -766,6 +755,15 @@ namespace DevExpress.XtraVerticalGrid
         {
             if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && host.Editor == null)
             {
+                ShowEditor();
+            }
+        }
+
+        private void OnTableKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F2 && e.Modifiers == Keys.None)
+            {
+                e.Handled = true;
                 ShowEditor();
             }
         }
