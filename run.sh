@@ -31,7 +31,8 @@ case "${1:-}" in
         runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net4*/xunit.console.exe | tail -n 1)
         result=0
         rm -f tests/bin/results.xml
-        xvfb-run -a -s "-screen 0 1280x1024x24" stubs/with-device.sh \
+        # The tests save the program's settings into a folder of their own.
+        XDG_CONFIG_HOME=$(mktemp -d) xvfb-run -a -s "-screen 0 1280x1024x24" stubs/with-device.sh \
             mono "$runner" tests/bin/MDCv2.Tests.dll -noshadow -parallel none -xml tests/bin/results.xml || result=$?
         passed=$(grep -o 'result="Pass"' tests/bin/results.xml 2>/dev/null | wc -l || true)
         failed=$(grep -o 'result="Fail"' tests/bin/results.xml 2>/dev/null | wc -l || true)

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -46,6 +47,8 @@ namespace MDCv2.Tests
             {
                 Ui.Run(form.Close);
             }
+            var saved = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "MDCv2", "UserSetting.ini");
+            Assert.Contains("Port=5123", File.ReadAllLines(saved));
         }
 
         [Fact]

@@ -571,6 +571,13 @@ namespace DevExpress.XtraBars
                     };
                     number.Enter += (s, e) => number.ReadOnly = RaiseShowingEditor(view);
                     number.ValueChanged += (s, e) => SetValueFromView(view, number.Value);
+                    // Typed digits count at once: a click on a bar item does not take the focus,
+                    // so the box would not validate its text before the click is handled.
+                    number.TextChanged += (s, e) =>
+                    {
+                        if (decimal.TryParse(number.Text, out var typed) && typed >= number.Minimum && typed <= number.Maximum)
+                            SetValueFromView(view, typed);
+                    };
                     return number;
                 }
                 default:
