@@ -19,6 +19,12 @@ namespace MDCv2.Tests
 
         public const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
+        /// <summary>The Modbus TCP port of the device stand-in (stubs/with-device.sh).</summary>
+        public static string DevicePort => Environment.GetEnvironmentVariable("MDC_TCP_PORT") ?? "5000";
+
+        /// <summary>The serial line of the device stand-in.</summary>
+        public static string DeviceLine => Environment.GetEnvironmentVariable("MDC_TTY") ?? "/dev/ttyUSB0";
+
         /// <summary>The folder of the test assembly, where the programs are copied.</summary>
         public static string Folder => Path.GetDirectoryName(typeof(Ui).Assembly.Location);
 

@@ -194,18 +194,21 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
 {
     /// <summary>
     /// Shows each document as a tab. A tab closes on a middle click or through the Close item of
-    /// its right-click menu.
+    /// its right-click menu. Only the active document's control is visible, so a control whose tab
+    /// is left sees its Visible turn false (Mono does not tell the controls of a hidden tab page).
     /// </summary>
     public class TabbedView : BaseView
     {
         private readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
         private readonly ContextMenuStrip menu = new ContextMenuStrip();
         private TabPage menuPage;
+        private TabPage shownPage;
 
         public TabbedView()
         {
             menu.Items.Add("Close", null, (s, e) => Close(FindDocument(menuPage)));
             tabs.MouseUp += OnTabsMouseUp;
+            tabs.SelectedIndexChanged += OnTabsSelectedIndexChanged;
         }
 
         public TabbedView(IContainer container) : this()
@@ -267,6 +270,16 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
 
         private BaseDocument FindDocument(TabPage page) =>
             page == null ? null : Documents.FirstOrDefault(d => page.Controls.Contains(d.Control));
+
+        private void OnTabsSelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            if (shownPage == tabs.SelectedTab) return;
+            var hidden = FindDocument(shownPage);
+            shownPage = tabs.SelectedTab;
+            if (hidden != null) hidden.Control.Visible = false;
+            var shown = FindDocument(shownPage);
+            if (shown != null) shown.Control.Visible = true;
+        }
 
         private void OnTabsMouseUp(object sender, MouseEventArgs e)
         {

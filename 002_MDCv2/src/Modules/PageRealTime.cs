@@ -27,8 +27,10 @@ namespace MDCv2.Modules
         public ushort[] MorCount { get; } = new ushort[] { 14 };
 
         /// <summary>
-        /// One status frame: 0..2 torque (hundredths), speed and current, 3..10 status words,
-        /// 11 and 12 the input and output bit masks, 13 the temperature in tenths.
+        /// One status frame: 0..2 torque (hundredths), speed and current, 3..10 the status words
+        /// the Remote page shows (preset, torque up, fastening OK, ready, running, alarm code,
+        /// direction, screws remaining), 11 and 12 the input and output bit masks, 13 the
+        /// temperature in tenths.
         /// </summary>
         private class RealTimeItem
         {
@@ -38,7 +40,14 @@ namespace MDCv2.Modules
                 Torque = values[0] / 100d;
                 Speed = values[1];
                 Current = values[2];
-                Status = string.Join(" ", values.Skip(3).Take(8));
+                Preset = values[3];
+                TorqueUp = values[4];
+                FastenOk = values[5];
+                Ready = values[6];
+                Running = values[7];
+                Alarm = values[8];
+                Direction = values[9];
+                Screws = values[10];
                 Input = $"{values[11]:X2}";
                 Output = $"{values[12]:X2}";
                 Temperature = values[13] / 10d;
@@ -48,7 +57,14 @@ namespace MDCv2.Modules
             public double Torque { get; }
             public int Speed { get; }
             public int Current { get; }
-            public string Status { get; }
+            public int Preset { get; }
+            public int TorqueUp { get; }
+            public int FastenOk { get; }
+            public int Ready { get; }
+            public int Running { get; }
+            public int Alarm { get; }
+            public int Direction { get; }
+            public int Screws { get; }
             public string Input { get; }
             public string Output { get; }
             public double Temperature { get; }
@@ -127,8 +143,13 @@ namespace MDCv2.Modules
             // 
             // gvRealTime
             // 
-            this.gvRealTime.Columns.AddRange(new[] { "Time", "Torque", "Speed", "Current", "Status", "Input", "Output", "Temperature" }
-                .Select((name, index) => new GridColumn { FieldName = name, Caption = name, Visible = true, VisibleIndex = index }).ToArray());
+            this.gvRealTime.Columns.AddRange(new[]
+                {
+                    ("Time", "Time"), ("Torque", "Torque"), ("Speed", "Speed"), ("Current", "Current"), ("Preset", "Preset"),
+                    ("TorqueUp", "Torque up"), ("FastenOk", "Fastening OK"), ("Ready", "Ready"), ("Running", "Running"),
+                    ("Alarm", "Alarm"), ("Direction", "Direction"), ("Screws", "Screws"), ("Input", "Input"),
+                    ("Output", "Output"), ("Temperature", "Temperature")
+                }.Select((x, index) => new GridColumn { FieldName = x.Item1, Caption = x.Item2, Visible = true, VisibleIndex = index, Width = index == 0 ? 100 : Math.Max(55, x.Item2.Length * 8) }).ToArray());
             this.gvRealTime.GridControl = this.gcRealTime;
             this.gvRealTime.Name = "gvRealTime";
             this.gvRealTime.OptionsBehavior.Editable = false;
