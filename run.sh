@@ -42,7 +42,9 @@ case "${1:-}" in
         ;;
     mdcv2)
         built
-        exec stubs/with-device.sh mono bin/MDCv2.exe
+        # The Firmware update button starts bin/MDCv2Update.exe by a Windows path; Mono then
+        # looks for its libraries beside the path's first part, so they are named here.
+        MONO_PATH="$PWD/bin" exec stubs/with-device.sh mono bin/MDCv2.exe
         ;;
     update)
         built

@@ -249,8 +249,8 @@ namespace MdcUpdate
         {
             bool Error = false;
 
-            // Mono never raises DataReceived, so the timer also takes what the port holds.
-            if (Port.BytesToRead > 0)
+            // Mono never raises DataReceived, so the timer also takes what an open port holds.
+            if (Port.IsOpen && Port.BytesToRead > 0)
                 Port_DataReceived(Port, null);
 
             if (RecvBuf.Count < 7)

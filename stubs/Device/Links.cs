@@ -352,6 +352,11 @@ namespace MdcDevice
                 sum = (sum + buffer[i]) & 0xFFFF;
             }
             int received = buffer[3 + PageSize] << 8 | buffer[4 + PageSize];
+            if (page == 0)
+            {
+                // Page 0 starts the image anew, as when the updater starts again after a stop.
+                pages.Clear();
+            }
             bool good = page == pages.Count && sum == received && buffer[5 + PageSize] == 0x03;
             if (good)
             {
