@@ -871,6 +871,12 @@ namespace MDCv2
                         }
                         finally
                         {
+                            // A cancelled or refused file ends the restore.
+                            if (BackupRestoreState == BackupRestoreTypes.RestoreStart)
+                            {
+                                bbStatus.Caption = "-";
+                                BackupRestoreState = BackupRestoreTypes.None;
+                            }
                             scanTimer.Start();
                         }
                     }

@@ -183,6 +183,25 @@ namespace DevExpress.XtraEditors
             PerformLayout();
         }
 
+        /// <summary>
+        /// In a grid cell, Enter and Escape reach KeyDown before the grid's table takes them as
+        /// its own navigation keys.
+        /// </summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if ((keyData == Keys.Enter || keyData == Keys.Escape) && Parent is DataGridView)
+            {
+                var e = new KeyEventArgs(keyData);
+                OnKeyDown(e);
+                if (e.Handled)
+                {
+                    return true;
+                }
+            }
+
+            return base.ProcessDialogKey(keyData);
+        }
+
         protected override void OnGotFocus(EventArgs e)
         {
             base.OnGotFocus(e);
