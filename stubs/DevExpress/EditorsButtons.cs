@@ -43,15 +43,18 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class SimpleButtonImageOptions
+    /// <summary>
+    /// What the image options of buttons and labels share: an image, or an index into an image
+    /// list or collection. Each setting tells the control (changed).
+    /// </summary>
+    public abstract class ImageOptionsBase
     {
         private readonly Action changed;
         private Image image;
         private int imageIndex = -1;
-        private object imageList;
-        private ImageLocation location;
+        private object images;
 
-        internal SimpleButtonImageOptions(Action changed)
+        internal ImageOptionsBase(Action changed)
         {
             this.changed = changed;
         }
@@ -76,15 +79,36 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>The ImageList or image collection that ImageIndex picks from.</summary>
+        protected object ImageSource
+        {
+            get => images;
+            set
+            {
+                images = value;
+                changed();
+            }
+        }
+
+        internal Image Resolve() => image ?? ImageLookup.Find(images, imageIndex);
+
+        protected void OnChanged() => changed();
+    }
+
+    public class SimpleButtonImageOptions : ImageOptionsBase
+    {
+        private ImageLocation location;
+
+        internal SimpleButtonImageOptions(Action changed)
+            : base(changed)
+        {
+        }
+
         /// <summary>An ImageList or an image collection.</summary>
         public object ImageList
         {
-            get => imageList;
-            set
-            {
-                imageList = value;
-                changed();
-            }
+            get => ImageSource;
+            set => ImageSource = value;
         }
 
         public ImageLocation Location
@@ -93,15 +117,13 @@ namespace DevExpress.XtraEditors
             set
             {
                 location = value;
-                changed();
+                OnChanged();
             }
         }
 
         /// <summary>Accepted; vector images are not drawn.</summary>
         public SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
-
-        internal Image Resolve() => image ?? ImageLookup.Find(imageList, imageIndex);
     }
 
     /// <summary>A push button with an optional image beside or above its text.</summary>
@@ -218,50 +240,19 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class LabelControlImageOptions
+    public class LabelControlImageOptions : ImageOptionsBase
     {
-        private readonly Action changed;
-        private Image image;
-        private int imageIndex = -1;
-        private object images;
-
         internal LabelControlImageOptions(Action changed)
+            : base(changed)
         {
-            this.changed = changed;
-        }
-
-        public Image Image
-        {
-            get => image;
-            set
-            {
-                image = value;
-                changed();
-            }
-        }
-
-        public int ImageIndex
-        {
-            get => imageIndex;
-            set
-            {
-                imageIndex = value;
-                changed();
-            }
         }
 
         /// <summary>An ImageList or an image collection.</summary>
         public object Images
         {
-            get => images;
-            set
-            {
-                images = value;
-                changed();
-            }
+            get => ImageSource;
+            set => ImageSource = value;
         }
-
-        internal Image Resolve() => image ?? ImageLookup.Find(images, imageIndex);
     }
 
     /// <summary>A text label; with an image it draws the image and then the text beside it.</summary>

@@ -2,7 +2,6 @@
 // grid view, built on a DataGridView. Each object of the data source is a row, each visible
 // column shows the objects' field named by the column. Styling members are accepted and ignored.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -368,21 +367,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         private readonly List<int> display = new List<int>();
         private readonly List<object> groupValues = new List<object>();
         private readonly List<GridColumn> shownColumns = new List<GridColumn>();
+        private readonly BoundRecords data;
         private GridControl gridControl;
         private DataGridView table;
         private CellEditorHost host;
         private Font boldFont;
-        private IList records = BoundData.Empty;
-        private IBindingList bound;
         private int focusedHandle;
         private GridColumn focusedColumn;
         private int editHandle;
         private GridColumn editColumn;
         private bool syncing;
-        private bool validating;
 
         public GridView()
         {
+            data = new BoundRecords(OnListChanged);
             Columns = new GridColumnCollection(this);
             SortInfo = new GridColumnSortInfoCollection(this);
         }
@@ -454,7 +452,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private object RowAt(int rowHandle)
         {
-            return rowHandle >= 0 && rowHandle < records.Count ? records[rowHandle] : null;
+            return rowHandle >= 0 && rowHandle < data.List.Count ? data.List[rowHandle] : null;
         }
 
         public object GetRowCellValue(int rowHandle, string fieldName)
@@ -534,7 +532,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return true;
             }
 
-            if (validating)
+            if (host.Validating)
             {
                 return false;
             }
@@ -544,34 +542,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             var row = RowAt(handle);
             var property = BoundData.Find(row, column.FieldName);
             var value = editor.EditValue;
-            if (Equals(value, host.StartValue) || (property != null &&
-                BoundData.TryConvert(value, property.PropertyType, out var same) && Equals(same, property.GetValue(row))))
+            if (host.IsUnchanged(value, property?.PropertyType, () => property.GetValue(row)))
             {
                 HideEditor();
                 return true;
             }
 
-            var args = new BaseContainerValidateEditorEventArgs(value);
-            validating = true;
-            try
+            if (!host.Validate(this, ValidatingEditor, value, () => property?.PropertyType, out var converted))
             {
-                ValidatingEditor?.Invoke(this, args);
-            }
-            finally
-            {
-                validating = false;
-            }
-
-            object converted = null;
-            if (args.Valid && (property == null || !BoundData.TryConvert(args.Value, property.PropertyType, out converted)))
-            {
-                args.Valid = false;
-                args.ErrorText = "Invalid value.";
-            }
-
-            if (!args.Valid)
-            {
-                host.ShowError(string.IsNullOrEmpty(args.ErrorText) ? "Invalid value." : args.ErrorText);
                 return false;
             }
 
@@ -598,11 +576,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 host?.Dispose();
                 boldFont?.Dispose();
-                if (bound != null)
-                {
-                    bound.ListChanged -= OnListChanged;
-                    bound = null;
-                }
+                data.Dispose();
             }
 
             base.Dispose(disposing);
@@ -616,22 +590,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return;
             }
 
-            var list = BoundData.GetList(gridControl.DataSource);
-            if (!ReferenceEquals(list, records))
-            {
-                if (bound != null)
-                {
-                    bound.ListChanged -= OnListChanged;
-                }
-
-                records = list;
-                bound = list as IBindingList;
-                if (bound != null)
-                {
-                    bound.ListChanged += OnListChanged;
-                }
-            }
-
+            data.Bind(gridControl.DataSource);
             var group = GroupCount > 0 && SortInfo.Count > 0 ? SortInfo[0].Column : null;
             var columns = Columns
                 .Where(x => x.Visible && x != group)
@@ -726,36 +685,24 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal bool IsDataRow(int rowHandle)
         {
-            return rowHandle >= 0 && rowHandle < records.Count;
+            return rowHandle >= 0 && rowHandle < data.List.Count;
         }
 
         private void Attach(DataGridView view)
         {
             table = view;
-            // A table of its own binding context: otherwise the first list editor put over a cell
-            // creates one and the table moves its current cell back to the first row.
-            table.BindingContext = new BindingContext();
             host = new CellEditorHost(table, CloseEditor, HideEditor);
+            host.PrepareTable(table, ShowEditor);
             boldFont = new Font(table.Font, FontStyle.Bold);
             table.VirtualMode = true;
-            table.ReadOnly = true;
-            table.AllowUserToAddRows = false;
-            table.AllowUserToDeleteRows = false;
-            table.AllowUserToResizeRows = false;
             table.RowHeadersVisible = false;
             table.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            table.MultiSelect = false;
             table.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            table.BackgroundColor = SystemColors.Window;
-            table.BorderStyle = System.Windows.Forms.BorderStyle.None;
             table.CellValueNeeded += OnCellValueNeeded;
             table.CellPainting += OnCellPainting;
             table.RowPostPaint += OnRowPostPaint;
             table.CurrentCellChanged += OnCurrentCellChanged;
-            table.CellClick += OnCellClick;
             table.MouseDoubleClick += OnMouseDoubleClick;
-            table.KeyDown += OnTableKeyDown;
-            table.Scroll += (sender, e) => CloseEditor();
             RefreshData();
         }
 
@@ -764,7 +711,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             display.Clear();
             groupValues.Clear();
-            IEnumerable<int> order = Enumerable.Range(0, records.Count);
+            IEnumerable<int> order = Enumerable.Range(0, data.List.Count);
             IOrderedEnumerable<int> sorted = null;
             foreach (var info in SortInfo.Where(x => x.SortOrder != ColumnSortOrder.None))
             {
@@ -836,7 +783,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return false;
             }
 
-            var property = BoundData.Find(records[rowHandle], column.FieldName);
+            var property = BoundData.Find(data.List[rowHandle], column.FieldName);
             return property != null && !property.IsReadOnly;
         }
 
@@ -929,23 +876,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (cell.ColumnIndex >= 0 && cell.ColumnIndex < shownColumns.Count)
             {
                 focusedColumn = shownColumns[cell.ColumnIndex];
-            }
-        }
-
-        private void OnCellClick(object sender, DataGridViewCellEventArgs e)
-        {
-            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && host.Editor == null)
-            {
-                ShowEditor();
-            }
-        }
-
-        private void OnTableKeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.F2 && e.Modifiers == Keys.None)
-            {
-                e.Handled = true;
-                ShowEditor();
             }
         }
 

@@ -166,8 +166,59 @@ namespace DevExpress.Data
     }
 
     /// <summary>
+    /// The rows of a grid's data source. When they are a binding list the grid hears of its
+    /// changes (changed) until other rows are bound or the grid is disposed.
+    /// </summary>
+    internal sealed class BoundRecords
+    {
+        private readonly ListChangedEventHandler changed;
+        private IBindingList bound;
+
+        public BoundRecords(ListChangedEventHandler changed)
+        {
+            this.changed = changed;
+        }
+
+        public IList List { get; private set; } = BoundData.Empty;
+
+        /// <summary>Takes the rows of a data source, unless they are the rows already bound.</summary>
+        public void Bind(object dataSource)
+        {
+            var list = BoundData.GetList(dataSource);
+            if (ReferenceEquals(list, List))
+            {
+                return;
+            }
+
+            if (bound != null)
+            {
+                bound.ListChanged -= changed;
+            }
+
+            List = list;
+            bound = list as IBindingList;
+            if (bound != null)
+            {
+                bound.ListChanged += changed;
+            }
+        }
+
+        public void Dispose()
+        {
+            if (bound != null)
+            {
+                bound.ListChanged -= changed;
+                bound = null;
+            }
+        }
+    }
+
+    /// <summary>
     /// Holds the editor open over a grid cell. Leaving the editor asks the grid to close it; when
-    /// the grid refuses (an invalid value) the editor keeps the focus and shows the error.
+    /// the grid refuses (an invalid value) the editor keeps the focus and shows the error. It also
+    /// does for both grids what their tables and the end of an edit have alike: the table's
+    /// settings and the keys and clicks that open an editor, the check for an unchanged value, and
+    /// the validation of a changed one.
     /// </summary>
     internal sealed class CellEditorHost
     {
@@ -175,6 +226,8 @@ namespace DevExpress.Data
         private readonly Func<bool> close;
         private readonly Action cancel;
         private readonly ToolTip tip = new ToolTip();
+
+        private Action show;
 
         /// <summary>close ends the edit keeping the value (false when refused); cancel drops it.</summary>
         public CellEditorHost(Control owner, Func<bool> close, Action cancel)
@@ -189,6 +242,83 @@ namespace DevExpress.Data
         public RepositoryItem Item { get; private set; }
 
         public object StartValue { get; private set; }
+
+        /// <summary>True while the grid's ValidatingEditor handlers run; the edit is not ended then.</summary>
+        public bool Validating { get; private set; }
+
+        /// <summary>
+        /// Sets up the grid's table, the owner, as both grids use it: a binding context of its own
+        /// (otherwise the first list editor put over a cell creates one and the table moves its
+        /// current cell back to the first row), read-only cells picked one at a time, no rows added,
+        /// deleted or resized by the user. A click on a cell while no editor is open, or F2, calls
+        /// show to open the cell's editor; scrolling ends the edit.
+        /// </summary>
+        public void PrepareTable(DataGridView table, Action show)
+        {
+            this.show = show;
+            table.BindingContext = new BindingContext();
+            table.ReadOnly = true;
+            table.AllowUserToAddRows = false;
+            table.AllowUserToDeleteRows = false;
+            table.AllowUserToResizeRows = false;
+            table.MultiSelect = false;
+            table.BackgroundColor = SystemColors.Window;
+            table.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            table.CellClick += OnCellClick;
+            table.KeyDown += OnTableKeyDown;
+            table.Scroll += (sender, e) => close();
+        }
+
+        /// <summary>
+        /// Whether the editor's value leaves the cell as it is: it is the value the editor opened
+        /// with, or it converts to the field's type (fieldType; null when the cell has no field)
+        /// as a value equal to the stored one (stored).
+        /// </summary>
+        public bool IsUnchanged(object value, Type fieldType, Func<object> stored)
+        {
+            return Equals(value, StartValue) ||
+                (fieldType != null && BoundData.TryConvert(value, fieldType, out var same) && Equals(same, stored()));
+        }
+
+        /// <summary>
+        /// Raises the grid's ValidatingEditor (validating) for the value, then converts the value
+        /// the handlers leave to the field's type (fieldType, asked after the handlers; null when
+        /// the cell has no field, which takes no value). A refused value is shown on the editor and
+        /// false returned; otherwise converted is the value to store.
+        /// </summary>
+        public bool Validate(object sender, BaseContainerValidateEditorEventHandler validating, object value,
+            Func<Type> fieldType, out object converted)
+        {
+            var args = new BaseContainerValidateEditorEventArgs(value);
+            Validating = true;
+            try
+            {
+                validating?.Invoke(sender, args);
+            }
+            finally
+            {
+                Validating = false;
+            }
+
+            converted = null;
+            if (args.Valid)
+            {
+                var type = fieldType();
+                if (type == null || !BoundData.TryConvert(args.Value, type, out converted))
+                {
+                    args.Valid = false;
+                    args.ErrorText = "Invalid value.";
+                }
+            }
+
+            if (!args.Valid)
+            {
+                ShowError(string.IsNullOrEmpty(args.ErrorText) ? "Invalid value." : args.ErrorText);
+                return false;
+            }
+
+            return true;
+        }
 
         /// <summary>Puts the item's editor over the cell bounds; false when the item makes none.</summary>
         public bool Open(RepositoryItem item, object value, Rectangle bounds)
@@ -277,6 +407,23 @@ namespace DevExpress.Data
         {
             owner.Controls.Remove(editor);
             editor.Dispose();
+        }
+
+        private void OnCellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && Editor == null)
+            {
+                show();
+            }
+        }
+
+        private void OnTableKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F2 && e.Modifiers == Keys.None)
+            {
+                e.Handled = true;
+                show();
+            }
         }
 
         /// <summary>Enter ends the edit, Escape drops it.</summary>

@@ -146,10 +146,12 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class XtraOpenFileDialog : Component
+    /// <summary>What the open and the save file dialog share: their settings and how they are shown.</summary>
+    public abstract class XtraFileDialogBase : Component
     {
-        /// <summary>When set, ShowDialog shows nothing: a path gives OK with that file, null gives Cancel.</summary>
-        public static Func<string> Answer { get; set; }
+        internal XtraFileDialogBase()
+        {
+        }
 
         public string Filter { get; set; } = "";
         public string Title { get; set; } = "";
@@ -157,34 +159,36 @@ namespace DevExpress.XtraEditors
         public string InitialDirectory { get; set; } = "";
         public FormStartPosition StartPosition { get; set; }
 
-        public DialogResult ShowDialog()
+        /// <summary>Shows a file dialog of the given kind, or, when the dialog's Answer hook (answer) is set, none.</summary>
+        internal DialogResult ShowFileDialog<TDialog>(Func<string> answer) where TDialog : FileDialog, new()
         {
-            if (Answer != null) return FileDialogs.Answered(Answer(), path => FileName = path);
-            using (var dialog = new OpenFileDialog())
+            if (answer != null) return FileDialogs.Answered(answer(), path => FileName = path);
+            using (var dialog = new TDialog())
             {
                 return FileDialogs.Show(dialog, Filter, Title, FileName, InitialDirectory, path => FileName = path);
             }
         }
     }
 
-    public class XtraSaveFileDialog : Component
+    public class XtraOpenFileDialog : XtraFileDialogBase
     {
         /// <summary>When set, ShowDialog shows nothing: a path gives OK with that file, null gives Cancel.</summary>
         public static Func<string> Answer { get; set; }
 
-        public string Filter { get; set; } = "";
-        public string Title { get; set; } = "";
-        public string FileName { get; set; } = "";
-        public string InitialDirectory { get; set; } = "";
-        public FormStartPosition StartPosition { get; set; }
+        public DialogResult ShowDialog()
+        {
+            return ShowFileDialog<OpenFileDialog>(Answer);
+        }
+    }
+
+    public class XtraSaveFileDialog : XtraFileDialogBase
+    {
+        /// <summary>When set, ShowDialog shows nothing: a path gives OK with that file, null gives Cancel.</summary>
+        public static Func<string> Answer { get; set; }
 
         public DialogResult ShowDialog()
         {
-            if (Answer != null) return FileDialogs.Answered(Answer(), path => FileName = path);
-            using (var dialog = new SaveFileDialog())
-            {
-                return FileDialogs.Show(dialog, Filter, Title, FileName, InitialDirectory, path => FileName = path);
-            }
+            return ShowFileDialog<SaveFileDialog>(Answer);
         }
     }
 

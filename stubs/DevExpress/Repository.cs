@@ -363,18 +363,15 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemTrackBar : RepositoryItem
+    /// <summary>What the track bar and the progress bar share: a range from Minimum to Maximum.</summary>
+    public abstract class RepositoryItemRange : RepositoryItem
     {
         private int minimum;
-        private int maximum = 10;
-        private int smallChange = 1;
-        private int largeChange = 5;
-        private int tickFrequency = 1;
-        private bool showLabels;
+        private int maximum;
 
-        public RepositoryItemTrackBar()
+        internal RepositoryItemRange(int maximum)
         {
-            Labels.Changed += (sender, e) => OnPropertiesChanged();
+            this.maximum = maximum;
         }
 
         /// <summary>Lowest value; a Minimum above Maximum raises Maximum to it.</summary>
@@ -399,6 +396,20 @@ namespace DevExpress.XtraEditors.Repository
                 minimum = Math.Min(minimum, value);
                 OnPropertiesChanged();
             }
+        }
+    }
+
+    public class RepositoryItemTrackBar : RepositoryItemRange
+    {
+        private int smallChange = 1;
+        private int largeChange = 5;
+        private int tickFrequency = 1;
+        private bool showLabels;
+
+        public RepositoryItemTrackBar()
+            : base(10)
+        {
+            Labels.Changed += (sender, e) => OnPropertiesChanged();
         }
 
         public int SmallChange
@@ -447,35 +458,16 @@ namespace DevExpress.XtraEditors.Repository
 
         public override BaseEdit CreateEditor() => new TrackBarControl(this);
 
-        internal int Limit(int value) => Math.Max(minimum, Math.Min(maximum, value));
+        internal int Limit(int value) => Math.Max(Minimum, Math.Min(Maximum, value));
     }
 
-    public class RepositoryItemProgressBar : RepositoryItem
+    public class RepositoryItemProgressBar : RepositoryItemRange
     {
-        private int minimum;
-        private int maximum = 100;
         private bool showTitle;
 
-        public int Minimum
+        public RepositoryItemProgressBar()
+            : base(100)
         {
-            get => minimum;
-            set
-            {
-                minimum = value;
-                maximum = Math.Max(maximum, value);
-                OnPropertiesChanged();
-            }
-        }
-
-        public int Maximum
-        {
-            get => maximum;
-            set
-            {
-                maximum = value;
-                minimum = Math.Min(minimum, value);
-                OnPropertiesChanged();
-            }
         }
 
         public int Step { get; set; } = 10;
@@ -511,27 +503,33 @@ namespace DevExpress.XtraEditors.Repository
         public int Value { get; set; }
     }
 
-    public class TrackBarLabelCollection : Collection<TrackBarLabel>
+    public class TrackBarLabelCollection : ChangeNotifyingCollection<TrackBarLabel>
     {
-        internal event EventHandler Changed;
-
         public void AddRange(TrackBarLabel[] labels)
         {
-            foreach (var label in labels)
-            {
-                Items.Add(label);
-            }
+            AddItems(labels);
+        }
+    }
+}
 
-            Changed?.Invoke(this, EventArgs.Empty);
+namespace DevExpress.XtraEditors.Controls
+{
+    /// <summary>A collection that tells (Changed) of each change, once for a whole range added.</summary>
+    public abstract class ChangeNotifyingCollection<T> : Collection<T>
+    {
+        internal ChangeNotifyingCollection()
+        {
         }
 
-        protected override void InsertItem(int index, TrackBarLabel item)
+        internal event EventHandler Changed;
+
+        protected override void InsertItem(int index, T item)
         {
             base.InsertItem(index, item);
             Changed?.Invoke(this, EventArgs.Empty);
         }
 
-        protected override void SetItem(int index, TrackBarLabel item)
+        protected override void SetItem(int index, T item)
         {
             base.SetItem(index, item);
             Changed?.Invoke(this, EventArgs.Empty);
@@ -548,17 +546,8 @@ namespace DevExpress.XtraEditors.Repository
             base.ClearItems();
             Changed?.Invoke(this, EventArgs.Empty);
         }
-    }
-}
 
-namespace DevExpress.XtraEditors.Controls
-{
-    /// <summary>The items of a combo box editor.</summary>
-    public class ComboBoxItemCollection : Collection<object>
-    {
-        internal event EventHandler Changed;
-
-        public void AddRange(ICollection items)
+        private protected void AddItems(IEnumerable<T> items)
         {
             foreach (var item in items)
             {
@@ -567,29 +556,14 @@ namespace DevExpress.XtraEditors.Controls
 
             Changed?.Invoke(this, EventArgs.Empty);
         }
+    }
 
-        protected override void InsertItem(int index, object item)
+    /// <summary>The items of a combo box editor.</summary>
+    public class ComboBoxItemCollection : ChangeNotifyingCollection<object>
+    {
+        public void AddRange(ICollection items)
         {
-            base.InsertItem(index, item);
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
-
-        protected override void SetItem(int index, object item)
-        {
-            base.SetItem(index, item);
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            Changed?.Invoke(this, EventArgs.Empty);
+            AddItems(items.Cast<object>());
         }
     }
 

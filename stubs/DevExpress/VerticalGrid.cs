@@ -241,9 +241,8 @@ namespace DevExpress.XtraVerticalGrid
         private readonly CellEditorHost host;
         private readonly List<BaseRow> shown = new List<BaseRow>();
         private readonly Font boldFont;
+        private readonly BoundRecords data;
         private object dataSource;
-        private System.Collections.IList records = BoundData.Empty;
-        private IBindingList bound;
         private LayoutViewStyle layoutStyle;
         private int recordWidth = 100;
         private BaseRow focusedRow;
@@ -252,33 +251,21 @@ namespace DevExpress.XtraVerticalGrid
         private int editRecord;
         private int initCount;
         private bool syncing;
-        private bool validating;
 
         public VGridControl()
         {
             Rows = new VGridRows(this, null);
+            data = new BoundRecords(OnListChanged);
             host = new CellEditorHost(table, CloseEditor, HideEditor);
             boldFont = new Font(table.Font, FontStyle.Bold);
-            // A table of its own binding context: otherwise the first list editor put over a cell
-            // creates one and the table moves its current cell back to the first row.
-            table.BindingContext = new BindingContext();
+            host.PrepareTable(table, ShowEditor);
             table.Dock = DockStyle.Fill;
-            table.ReadOnly = true;
-            table.AllowUserToAddRows = false;
-            table.AllowUserToDeleteRows = false;
-            table.AllowUserToResizeRows = false;
             table.ColumnHeadersVisible = false;
             table.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             table.RowHeadersWidth = 100;
             table.SelectionMode = DataGridViewSelectionMode.CellSelect;
-            table.MultiSelect = false;
-            table.BackgroundColor = SystemColors.Window;
-            table.BorderStyle = System.Windows.Forms.BorderStyle.None;
             table.CurrentCellChanged += OnCurrentCellChanged;
-            table.CellClick += OnCellClick;
             table.CellPainting += OnCellPainting;
-            table.KeyDown += OnTableKeyDown;
-            table.Scroll += (sender, e) => CloseEditor();
             Controls.Add(table);
         }
 
@@ -373,22 +360,7 @@ namespace DevExpress.XtraVerticalGrid
         /// <summary>Reads the data source again and shows its current values.</summary>
         public void RefreshDataSource()
         {
-            var list = BoundData.GetList(dataSource);
-            if (!ReferenceEquals(list, records))
-            {
-                if (bound != null)
-                {
-                    bound.ListChanged -= OnListChanged;
-                }
-
-                records = list;
-                bound = list as IBindingList;
-                if (bound != null)
-                {
-                    bound.ListChanged += OnListChanged;
-                }
-            }
-
+            data.Bind(dataSource);
             Rebuild();
         }
 
@@ -400,7 +372,7 @@ namespace DevExpress.XtraVerticalGrid
                 return;
             }
 
-            var record = records[focusedRecord];
+            var record = data.List[focusedRecord];
             var item = row.Properties.RowEdit ?? BoundData.DefaultEditor(FieldType(row, record));
             editRow = row;
             editRecord = focusedRecord;
@@ -425,43 +397,23 @@ namespace DevExpress.XtraVerticalGrid
                 return true;
             }
 
-            if (validating)
+            if (host.Validating)
             {
                 return false;
             }
 
             var row = editRow;
             var recordIndex = editRecord;
-            var record = recordIndex < records.Count ? records[recordIndex] : null;
+            var record = recordIndex < data.List.Count ? data.List[recordIndex] : null;
             var value = editor.EditValue;
-            if (Equals(value, host.StartValue) ||
-                (BoundData.TryConvert(value, FieldType(row, record), out var same) && Equals(same, GetValue(row, record))))
+            if (host.IsUnchanged(value, FieldType(row, record), () => GetValue(row, record)))
             {
                 HideEditor();
                 return true;
             }
 
-            var args = new BaseContainerValidateEditorEventArgs(value);
-            validating = true;
-            try
+            if (!host.Validate(this, ValidatingEditor, value, () => FieldType(row, record), out var converted))
             {
-                ValidatingEditor?.Invoke(this, args);
-            }
-            finally
-            {
-                validating = false;
-            }
-
-            object converted = null;
-            if (args.Valid && !BoundData.TryConvert(args.Value, FieldType(row, record), out converted))
-            {
-                args.Valid = false;
-                args.ErrorText = "Invalid value.";
-            }
-
-            if (!args.Valid)
-            {
-                host.ShowError(string.IsNullOrEmpty(args.ErrorText) ? "Invalid value." : args.ErrorText);
                 return false;
             }
 
@@ -488,11 +440,7 @@ namespace DevExpress.XtraVerticalGrid
             {
                 host.Dispose();
                 boldFont.Dispose();
-                if (bound != null)
-                {
-                    bound.ListChanged -= OnListChanged;
-                    bound = null;
-                }
+                data.Dispose();
             }
 
             base.Dispose(disposing);
@@ -508,7 +456,7 @@ namespace DevExpress.XtraVerticalGrid
 
             var rows = new List<BaseRow>();
             Collect(Rows, rows);
-            var columns = Math.Max(1, records.Count);
+            var columns = Math.Max(1, data.List.Count);
             if (!rows.SequenceEqual(shown) || table.ColumnCount != columns)
             {
                 HideEditor();
@@ -609,13 +557,13 @@ namespace DevExpress.XtraVerticalGrid
                 for (var c = 0; c < table.ColumnCount; c++)
                 {
                     var cell = tableRow.Cells[c];
-                    if (row is CategoryRow || c >= records.Count)
+                    if (row is CategoryRow || c >= data.List.Count)
                     {
                         cell.Value = "";
                         continue;
                     }
 
-                    cell.Value = DisplayText(row, records[c]);
+                    cell.Value = DisplayText(row, data.List[c]);
                     var style = new GetCustomRowCellStyleEventArgs(row, c, new AppearanceObject());
                     RecordCellStyle?.Invoke(this, style);
                     cell.Style.BackColor = style.Appearance.BackColor;
@@ -678,7 +626,7 @@ namespace DevExpress.XtraVerticalGrid
                 return false;
             }
 
-            if (recordIndex < 0 || recordIndex >= records.Count)
+            if (recordIndex < 0 || recordIndex >= data.List.Count)
             {
                 return false;
             }
@@ -688,7 +636,7 @@ namespace DevExpress.XtraVerticalGrid
                 return true;
             }
 
-            var property = BoundData.Find(records[recordIndex], row.Properties.FieldName);
+            var property = BoundData.Find(data.List[recordIndex], row.Properties.FieldName);
             return property != null && !property.IsReadOnly;
         }
 
@@ -749,23 +697,6 @@ namespace DevExpress.XtraVerticalGrid
             TextRenderer.DrawText(e.Graphics, Caption(row), font, bounds, SystemColors.ControlText,
                 TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
             e.Handled = true;
-        }
-
-        private void OnCellClick(object sender, DataGridViewCellEventArgs e)
-        {
-            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && host.Editor == null)
-            {
-                ShowEditor();
-            }
-        }
-
-        private void OnTableKeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.F2 && e.Modifiers == Keys.None)
-            {
-                e.Handled = true;
-                ShowEditor();
-            }
         }
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
