@@ -406,10 +406,13 @@ namespace MDCv2
             if (monitor.MinAddress == null || monitor.CountAddress == null) return;
             // Skip(MinAddress - 1) assumes Params holds consecutive addresses from 1, as a full
             // 875-entry file does. For a MinAddress of 10, nine entries are skipped, so address 10
-            // comes first.
-            module.UpdateValue(monitor.MinAddress[0],
-                               monitor.CountAddress[0],
-                               Params.Skip(monitor.MinAddress[0] - 1).Take(monitor.CountAddress[0]).Select(x => x.Value).ToArray());
+            // comes first. Every range of the page is filled with what the set holds for it; a
+            // range beyond 875 (minima, maxima, driver registers) gets no values.
+            for (var index = 0; index < monitor.MinAddress.Length; index++)
+            {
+                var values = Params.Skip(monitor.MinAddress[index] - 1).Take(monitor.CountAddress[index]).Select(x => x.Value).ToArray();
+                module.UpdateValue(monitor.MinAddress[index], values.Length, values);
+            }
         }
 
         private void bbFile_ItemClick(object sender, ItemClickEventArgs e)
