@@ -12,6 +12,12 @@ namespace MDCv2.Tests
     [Collection("Window")]
     public class UpdaterTests
     {
+        static UpdaterTests()
+        {
+            // Mono's file dialog opens on the desktop folder and stops on a message box when it is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+        }
+
         /// <summary>Where the stand-in writes the image it receives, as stubs/with-device.sh tells it: from the
         /// folder the script started in, which the runner leaves for the test assembly's.</summary>
         private static string Image => Path.Combine(Environment.GetEnvironmentVariable("PWD") ?? "",
