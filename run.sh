@@ -42,6 +42,12 @@ case "${1:-}" in
         ;;
     mdcv2)
         built
+        # A first start points the Ethernet connection at the stand-in on this machine.
+        settings="${XDG_CONFIG_HOME:-$HOME/.config}/MDCv2/UserSetting.ini"
+        if [ ! -f "$settings" ]; then
+            mkdir -p "$(dirname "$settings")"
+            echo "Ip=127.0.0.1" > "$settings"
+        fi
         # The Firmware update button starts bin/MDCv2Update.exe by a Windows path; Mono then
         # looks for its libraries beside the path's first part, so they are named here.
         MONO_PATH="$PWD/bin" exec stubs/with-device.sh mono bin/MDCv2.exe
