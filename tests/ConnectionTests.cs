@@ -52,7 +52,7 @@ namespace MDCv2.Tests
             return form;
         }
 
-        private static FormMdCv2 Connected(object port = null)
+        internal static FormMdCv2 Connected(object port = null)
         {
             var form = Connect(false, port ?? Ui.DevicePort);
             Ui.WaitFor(() => form.HComm.State == ConnectionState.Connected, 5);

@@ -35,22 +35,11 @@ namespace MDCv2.Tests
         private static void WithWindow(bool connect, Action<FormMdCv2, string> test)
         {
             var settings = typeof(UserSetting).GetProperties().Select(x => (x, x.GetValue(null))).ToList();
-            var form = Open();
+            var form = connect ? ConnectionTests.Connected() : Open();
             var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), $"mdcv2-monitor-{Guid.NewGuid():N}")).FullName;
             try
             {
-                if (connect)
-                {
-                    Click(form, "bbEthernet");
-                    Ui.Run(() =>
-                    {
-                        Ui.Get<BarEditItem>(form, "bbIpAddr").EditValue = "127.0.0.1";
-                        Ui.Get<BarEditItem>(form, "bbEthPort").EditValue = Ui.DevicePort;
-                    });
-                    Click(form, "bbConnect");
-                    Ui.WaitFor(() => form.HComm.State == ConnectionState.Connected);
-                    Reset(form);
-                }
+                if (connect) Reset(form);
                 test(form, folder);
             }
             finally
