@@ -543,6 +543,12 @@ namespace DevExpress.XtraBars
                         box.KeyDown += (s, e) => e.SuppressKeyPress = e.KeyCode == Keys.Delete;
                     }
                     FillCombo(box, combo);
+                    // The list follows the item's Items, so it holds them before its first opening.
+                    combo.Items.Changed += (s, e) =>
+                    {
+                        FillCombo(box, combo);
+                        ShowValue(view);
+                    };
                     box.DropDown += (s, e) =>
                     {
                         if (RaiseShowingEditor(view))
@@ -584,7 +590,14 @@ namespace DevExpress.XtraBars
                 {
                     var text = new TextBox();
                     text.Enter += (s, e) => text.ReadOnly = RaiseShowingEditor(view);
-                    text.TextChanged += (s, e) => SetValueFromView(view, text.Text);
+                    // A text that does not fit the item's mask is not taken, and leaving the box
+                    // shows the value again.
+                    text.TextChanged += (s, e) =>
+                    {
+                        if (!(Edit is RepositoryItemTextEdit masked) || masked.Mask.Fits(text.Text))
+                            SetValueFromView(view, text.Text);
+                    };
+                    text.Leave += (s, e) => ShowValue(view);
                     return text;
                 }
             }

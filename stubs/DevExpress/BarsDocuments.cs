@@ -250,6 +250,10 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
         {
             var page = FindPage(document);
             if (page == null) return;
+            // The tab that takes a selected tab's place is selected first: Mono keeps the index
+            // and shows nothing when the selected tab itself is removed.
+            if (page == tabs.SelectedTab && tabs.TabCount > 1)
+                tabs.SelectedIndex += tabs.SelectedIndex < tabs.TabCount - 1 ? 1 : -1;
             page.Controls.Remove(document.Control);
             tabs.TabPages.Remove(page);
             page.Dispose();

@@ -834,9 +834,23 @@ namespace DevExpress.XtraEditors
 
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)base.Properties;
 
+        /// <summary>The item that matches the value, as RepositoryItem.SameValue compares them.</summary>
         public int SelectedIndex
         {
-            get => Properties.Items.IndexOf(EditValue);
+            get
+            {
+                var items = Properties.Items;
+                for (var i = 0; i < items.Count; i++)
+                {
+                    if (RepositoryItem.SameValue(items[i], EditValue))
+                    {
+                        return i;
+                    }
+                }
+
+                return -1;
+            }
+
             set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null;
         }
 

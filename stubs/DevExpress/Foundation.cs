@@ -4,6 +4,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace DevExpress.Utils
 {
@@ -91,6 +93,24 @@ namespace DevExpress.XtraEditors.Mask
         public MaskType MaskType { get; set; }
         public string EditMask { get; set; } = "";
         public bool UseMaskAsDisplayFormat { get; set; }
+
+        /// <summary>
+        /// Whether a text fits the mask: a RegEx mask must match it whole; in a Simple mask each 0
+        /// is one digit and any other character stands for itself. Other kinds take any text.
+        /// </summary>
+        internal bool Fits(string text)
+        {
+            switch (MaskType)
+            {
+                case MaskType.RegEx:
+                    return Regex.IsMatch(text, $"^(?:{EditMask})$");
+                case MaskType.Simple:
+                    var pattern = string.Concat(EditMask.Select(c => c == '0' ? "[0-9]" : Regex.Escape($"{c}")));
+                    return Regex.IsMatch(text, $"^{pattern}$");
+                default:
+                    return true;
+            }
+        }
     }
 }
 

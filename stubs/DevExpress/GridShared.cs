@@ -281,7 +281,8 @@ namespace DevExpress.Data
         }
 
         /// <summary>
-        /// Raises the grid's ValidatingEditor (validating) for the value, then converts the value
+        /// Refuses a value that does not fit the text editor's mask; raises the grid's
+        /// ValidatingEditor (validating) for any other value, then converts the value
         /// the handlers leave to the field's type (fieldType, asked after the handlers; null when
         /// the cell has no field, which takes no value). A refused value is shown on the editor and
         /// false returned; otherwise converted is the value to store.
@@ -289,6 +290,13 @@ namespace DevExpress.Data
         public bool Validate(object sender, BaseContainerValidateEditorEventHandler validating, object value,
             Func<Type> fieldType, out object converted)
         {
+            converted = null;
+            if (Item is RepositoryItemTextEdit text && !text.Mask.Fits($"{value}"))
+            {
+                ShowError("Invalid value.");
+                return false;
+            }
+
             var args = new BaseContainerValidateEditorEventArgs(value);
             Validating = true;
             try
@@ -300,7 +308,6 @@ namespace DevExpress.Data
                 Validating = false;
             }
 
-            converted = null;
             if (args.Valid)
             {
                 var type = fieldType();
