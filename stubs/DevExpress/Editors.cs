@@ -294,6 +294,13 @@ namespace DevExpress.XtraEditors
             }
 
             showing = true;
+            // Mono's TextBox measures a selection over the lines of the new text while it lays
+            // them out, and throws when the selection spans lines it no longer has.
+            if (Box.SelectionLength > 0)
+            {
+                Box.SelectionLength = 0;
+            }
+
             Box.Text = text;
             showing = false;
         }
