@@ -7,6 +7,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
@@ -364,6 +365,16 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// </summary>
     public class GridView : BaseView
     {
+        /// <summary>
+        /// Mono's DataGridView.MoveCurrentCell(x, y, select, isControl, isShift, scroll), null where there
+        /// is none. Setting CurrentCell moves through it after clearing the selection by reading every
+        /// cell of every row, so each move of the focus would cost the row count; a move as with Shift
+        /// held keeps the selection, and SyncCurrentCell unselects the row left itself.
+        /// </summary>
+        private static readonly MethodInfo MonoMoveCurrentCell = typeof(DataGridView).GetMethod("MoveCurrentCell",
+            BindingFlags.Instance | BindingFlags.NonPublic, null,
+            new[] { typeof(int), typeof(int), typeof(bool), typeof(bool), typeof(bool), typeof(bool) }, null);
+
         private readonly List<int> display = new List<int>();
         private readonly List<object> groupValues = new List<object>();
         private readonly List<GridColumn> shownColumns = new List<GridColumn>();
@@ -698,6 +709,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             table.RowHeadersVisible = false;
             table.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             table.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+
+            // Mono measures the font of a row that has no height of its own each time it asks for
+            // the height, and it asks for every row's on each scroll and paint.
+            table.RowTemplate.Height = table.RowTemplate.Height;
             table.CellValueNeeded += OnCellValueNeeded;
             table.CellPainting += OnCellPainting;
             table.RowPostPaint += OnRowPostPaint;
@@ -814,9 +829,24 @@ namespace DevExpress.XtraGrid.Views.Grid
             syncing = true;
             try
             {
-                table.CurrentCell = table[c, r];
+                if (MonoMoveCurrentCell == null)
+                {
+                    table.CurrentCell = table[c, r];
+                }
+                else
+                {
+                    foreach (DataGridViewRow row in table.SelectedRows)
+                    {
+                        row.Selected = row.Index == r;
+                    }
+
+                    MonoMoveCurrentCell.Invoke(table, new object[] { c, r, true, false, true, true });
+                }
             }
             catch (InvalidOperationException)
+            {
+            }
+            catch (TargetInvocationException ex) when (ex.InnerException is InvalidOperationException)
             {
             }
             finally
