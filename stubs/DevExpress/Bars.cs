@@ -543,7 +543,8 @@ namespace DevExpress.XtraBars
                         box.KeyDown += (s, e) => e.SuppressKeyPress = e.KeyCode == Keys.Delete;
                     }
                     FillCombo(box, combo);
-                    // The list follows the item's Items, so it holds them before its first opening.
+                    // The list follows the item's Items, so it holds them before its first opening and
+                    // takes what a ShowingEditor handler puts there when it opens.
                     combo.Items.Changed += (s, e) =>
                     {
                         FillCombo(box, combo);
@@ -554,10 +555,7 @@ namespace DevExpress.XtraBars
                         if (RaiseShowingEditor(view))
                         {
                             box.BeginInvoke(new Action(() => box.DroppedDown = false));
-                            return;
                         }
-                        FillCombo(box, combo);
-                        ShowValue(view);
                     };
                     box.SelectedIndexChanged += (s, e) =>
                     {
