@@ -294,14 +294,23 @@ namespace DevExpress.XtraEditors
             }
 
             showing = true;
-            // Mono's TextBox measures a selection over the lines of the new text while it lays
-            // them out, and throws when the selection spans lines it no longer has.
-            if (Box.SelectionLength > 0)
+            // Mono's TextBox measures a selection or caret over the lines of the new text while it
+            // lays them out, and throws when they are on lines it no longer has. A memo that only
+            // grows (a log) therefore gets just its new end.
+            if (Box.Multiline && Box.TextLength > 0 && text.StartsWith(Box.Text, StringComparison.Ordinal))
             {
-                Box.SelectionLength = 0;
+                Box.AppendText(text.Substring(Box.TextLength));
+            }
+            else
+            {
+                if (Box.SelectionLength > 0)
+                {
+                    Box.SelectionLength = 0;
+                }
+
+                Box.Text = text;
             }
 
-            Box.Text = text;
             showing = false;
         }
 
