@@ -288,7 +288,8 @@ namespace DevExpress.XtraEditors
         /// <summary>Puts text in the box without taking it as typed.</summary>
         internal void ShowText(string text)
         {
-            if (text == Box.Text)
+            var shown = Box.Text;
+            if (text == shown)
             {
                 return;
             }
@@ -297,9 +298,9 @@ namespace DevExpress.XtraEditors
             // Mono's TextBox measures a selection or caret over the lines of the new text while it
             // lays them out, and throws when they are on lines it no longer has. A memo that only
             // grows (a log) therefore gets just its new end.
-            if (Box.Multiline && Box.TextLength > 0 && text.StartsWith(Box.Text, StringComparison.Ordinal))
+            if (Box.Multiline && shown.Length > 0 && text.StartsWith(shown, StringComparison.Ordinal))
             {
-                Box.AppendText(text.Substring(Box.TextLength));
+                Box.AppendText(text.Substring(shown.Length));
             }
             else
             {
