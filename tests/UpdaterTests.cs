@@ -205,8 +205,9 @@ namespace MDCv2.Tests
                 Ui.Pause(300);
                 Assert.Equal("Update stopped", Log(form).Last());
 
-                // Started again, the update runs to the end.
+                // Started again, the update runs to the end; Update takes no press while the device restarts.
                 Update(file);
+                Assert.False(Ui.Run(() => Ui.Get<SimpleButton>(form, "btUpdate").Enabled));
                 Ui.WaitFor(() => Log(form).Last().StartsWith("Complete firmware update ... "), 20);
                 var run = Log(form).SkipWhile(x => x != "Update stopped").Skip(1).ToArray();
                 Assert.Equal(new[] { "Reboot and internal flash formating ..." }
@@ -215,6 +216,7 @@ namespace MDCv2.Tests
                     .Concat(Enumerable.Range(1, 3).Select(x => $"firmware page writed: {x} / 3")), run.Take(run.Length - 1));
                 Assert.Matches(@"^Complete firmware update \.\.\. \d+ ms$", run.Last());
                 Assert.Equal("100", Ui.Run(() => $"{Ui.Get<ProgressBarControl>(form, "pbStatus").EditValue}"));
+                Assert.True(Ui.Run(() => Ui.Get<SimpleButton>(form, "btUpdate").Enabled));
 
                 Ui.WaitFor(() => File.Exists(Image) && new FileInfo(Image).Length == 3 * 4096);
                 Assert.Equal(File.ReadAllBytes(file).Concat(new byte[3 * 4096 - 10000]), File.ReadAllBytes(Image));
@@ -240,10 +242,15 @@ namespace MDCv2.Tests
             {
                 Ui.Run(() =>
                 {
-                    // 300 bytes of FF as page 300; the port is closed, so the frame stays unsent.
+                    // 300 bytes of FF as page 300; the port is closed, so the frame stays unsent and the update ends.
+                    var send = new Timer();
+                    send.Start();
+                    Set(form, "SendTimer", send);
                     Set(form, "Reader", new BinaryReader(new MemoryStream(Enumerable.Repeat((byte)0xFF, 300).ToArray())));
                     Set(form, "Page", 300);
                     Ui.Call(form, "SendTimer_Tick", null, EventArgs.Empty);
+                    Assert.False(send.Enabled);
+                    Assert.Equal(new[] { "firmware updating error : page 300 " }, Log(form));
                     var frame = Ui.Get<List<byte>>(form, "SendBuf");
                     Assert.Equal(4102, frame.Count);
                     Assert.Equal(new byte[] { 0x02, 0x01, 0x2C }, frame.Take(3));

@@ -175,6 +175,7 @@ namespace MdcUpdate
                     {
                         SendTimer.Stop();
                         RecvTimer.Stop();
+                        Reader.Close();
                         Logs = "Update stopped";
                         return;
                     }
@@ -207,21 +208,25 @@ namespace MdcUpdate
             }
             try
             {
-                // The device is given ten seconds after this packet before the first page is sent.
+                // The device is given ten seconds after this packet before the first page is sent;
+                // Update takes no press until then.
                 Port.Write(MgPacket, 0, MgPacket.Length);
                 Logs = "Reboot and internal flash formating ...";
+                btUpdate.Enabled = false;
                 for (int p = 0; p < 10; p++)
                 {
                     Logs = $"please wait {9 - p} sec";
                     await Task.Delay(1000);
                 }
+                btUpdate.Enabled = true;
 
                 {
                     Logs = "Start firmware update";
                     Page = 0;
                     SumSize = 0;
                     AckFlag = false;
-                    RecvBuf.Clear();
+                    lock (RecvBuf)
+                        RecvBuf.Clear();
                     SendBuf.Clear();
                     RecvTimer.Start();
                     SendTimer.Start();
@@ -241,9 +246,10 @@ namespace MdcUpdate
 
             // Bytes are kept only while a page awaits its acknowledgement; anything received at
             // other times is discarded. This handler runs on a serial port thread, not the UI
-            // thread.
+            // thread, so the buffer is taken under its lock.
             if (buff.Length > 0 && AckFlag)
-                RecvBuf.AddRange(Port.Encoding.GetBytes(buff));
+                lock (RecvBuf)
+                    RecvBuf.AddRange(Port.Encoding.GetBytes(buff));
         }
         private void RecvTimer_Tick(object sender, EventArgs e)
         {
@@ -253,41 +259,45 @@ namespace MdcUpdate
             if (Port.IsOpen && Port.BytesToRead > 0)
                 Port_DataReceived(Port, null);
 
-            if (RecvBuf.Count < 7)
-                return;
-
-            if (RecvBuf[0] != 0x02)
-                Error = true;
-
-            // A valid acknowledgement is 0x02, the current page as two bytes high first, 0x01,
-            // then 0x0077. Only then does Page advance.
-            if ((RecvBuf[1] << 8 | RecvBuf[2]) != Page)
-                Error = true;
-
-            if (RecvBuf[3] != 0x01)
-                Error = true;
-
-            if ((RecvBuf[4] << 8 | RecvBuf[5]) != 0x77)
-                Error = true;
-
-            if (!Error)
+            lock (RecvBuf)
             {
-                Page++;
-                AckFlag = false;
-                // The page count rounds up, so a 10000-byte file has 3 pages.
-                Logs = $"firmware page writed: {Page} / {TotalSize / 4096 + (TotalSize % 4096 > 0 ? 1 : 0)}"; 
-                // SumSize excludes the padding, so progress reaches 100 only after the last page.
-                // With 10000 bytes, two pages show 81.
-                Invoke(new EventHandler((p, n) => this.pbStatus.EditValue = (int)((float)SumSize / (float)TotalSize * 100.0)));
-            }
-            else
-            {
-                Logs = $"firmware updating error : page {Page} ";
-                SendTimer.Stop();
-            }
+                if (RecvBuf.Count < 7)
+                    return;
 
-            // Any bytes past the first seven are dropped along with the rest of the buffer.
-            RecvBuf.Clear();
+                if (RecvBuf[0] != 0x02)
+                    Error = true;
+
+                // A valid acknowledgement is 0x02, the current page as two bytes high first, 0x01,
+                // then 0x0077. Only then does Page advance.
+                if ((RecvBuf[1] << 8 | RecvBuf[2]) != Page)
+                    Error = true;
+
+                if (RecvBuf[3] != 0x01)
+                    Error = true;
+
+                if ((RecvBuf[4] << 8 | RecvBuf[5]) != 0x77)
+                    Error = true;
+
+                if (!Error)
+                {
+                    Page++;
+                    AckFlag = false;
+                    // The page count rounds up, so a 10000-byte file has 3 pages.
+                    Logs = $"firmware page writed: {Page} / {TotalSize / 4096 + (TotalSize % 4096 > 0 ? 1 : 0)}"; 
+                    // SumSize excludes the padding, so progress reaches 100 only after the last page.
+                    // With 10000 bytes, two pages show 81.
+                    Invoke(new EventHandler((p, n) => this.pbStatus.EditValue = (int)((float)SumSize / (float)TotalSize * 100.0)));
+                }
+                else
+                {
+                    Logs = $"firmware updating error : page {Page} ";
+                    SendTimer.Stop();
+                    Reader.Close();
+                }
+
+                // Any bytes past the first seven are dropped along with the rest of the buffer.
+                RecvBuf.Clear();
+            }
         }
         private void SendTimer_Tick(object sender, EventArgs e)
         {
@@ -303,13 +313,16 @@ namespace MdcUpdate
             // page.
             if (buffer.Length == 0)
             {
+                Reader.Close();
                 try
                 {
                     Port.Write(EndPacket, 0, EndPacket.Length);
                 }
                 catch
                 {
-
+                    SendTimer.Stop();
+                    Logs = "Update failed";
+                    return;
                 }
                 SendTimer.Stop();
 
@@ -358,7 +371,10 @@ namespace MdcUpdate
             }
             catch
             {
-
+                // The page's data is already read from the file, so the update ends here.
+                Logs = $"firmware updating error : page {Page} ";
+                SendTimer.Stop();
+                Reader.Close();
             }
         }
     }
