@@ -266,6 +266,51 @@ namespace MDCv2.Tests
             }
         }
 
+        [Fact]
+        public void ABlockRunningPastTheOutputsKeepsTheirRegisters()
+        {
+            var form = OpenWith(Value);
+            try
+            {
+                var page = Show(form, "bbInOut");
+                // The last two outputs, then the register after the page's.
+                Ui.Run(() => Ui.Call(form, "ReceivedMsg", Command.Word, 240, new[] { 3, 4, 5 }));
+                Ui.Pause(300);
+                Assert.Equal(new[] { Records.Texts.OutputFunctions[3], Records.Texts.OutputFunctions[4] },
+                             Ui.Run(() => new[] { Shown(page, "rowOutput7", 0), Shown(page, "rowOutput8", 0) }));
+            }
+            finally
+            {
+                Ui.Run(form.Close);
+            }
+        }
+
+        [Fact]
+        public void APopupOpensWhileTheRowsMaximumIsStillUnknown()
+        {
+            var form = OpenWith(Value);
+            try
+            {
+                var page = Show(form, "bbFastening");
+                var shown = Ui.Run(() =>
+                {
+                    // The minimum's block has come (100, above the maximum of 0), the maximum's not yet.
+                    Ui.Call(form, "ReceivedMsg", Command.Word, 1017, new[] { 100 });
+                    var grid = (VGridControl)Grid(page);
+                    grid.FocusedRow = Ui.Get<BaseRow>(page, "rowTroque");
+                    grid.FocusedRecord = 1;
+                    grid.ShowEditor();
+                    return grid.BeginInvoke(new Action(((PopupContainerEdit)grid.ActiveEditor).ShowPopup));
+                });
+                Assert.True(shown.AsyncWaitHandle.WaitOne(5000));
+                Ui.Run(((VGridControl)Grid(page)).HideEditor);
+            }
+            finally
+            {
+                Ui.Run(form.Close);
+            }
+        }
+
         /// <summary>
         /// With the device's limits for a row (raw, as its reply gives them), a value is checked
         /// and stored in the row's scale, and the refusal names the limits in that scale.

@@ -178,9 +178,9 @@ namespace MDCv2
                                 if (!monitor.RequestState) continue;
                                 foreach (var (str, cnt) in monitor.MinAddress.Zip(monitor.CountAddress, Tuple.Create))
                                 {
-                                    // Both ends of the range are inclusive, so a reply at str +
-                                    // cnt still reaches the module.
-                                    if ((addr >= str) && (addr <= str + cnt))
+                                    // A reply reaches the module when it starts inside the range,
+                                    // from str up to but not including str + cnt.
+                                    if ((addr >= str) && (addr < str + cnt))
                                     {
                                         module.UpdateValue(addr, values.Length, values);
                                     }
@@ -190,12 +190,17 @@ namespace MDCv2
                         case BackupRestoreTypes.Backup:
                             // Only replies starting at or below 875 are stored. Each word is keyed
                             // as addr + index. A repeated address makes Dictionary.Add throw.
+                            // This runs on the link's thread while the timer reads the table, so
+                            // both take its lock.
                             if (addr <= MaxParamCount)
                             {
-                                for (var index = 0; index < values.Length; index++)
+                                lock (Params)
                                 {
-                                    Params.Add(addr + index, values[index]);
+                                    for (var index = 0; index < values.Length; index++)
+                                    {
+                                        Params.Add(addr + index, values[index]);
 
+                                    }
                                 }
                             }
                             break;
@@ -222,10 +227,13 @@ namespace MDCv2
                         // Only an acknowledgement for the address at the head of Params counts. It
                         // removes that entry and restarts the 5 second restore timeout. Other
                         // acknowledgements are ignored.
-                        if (addr == Params.First().Key)
+                        lock (Params)
                         {
-                            Params.Remove(addr);
-                            BackupRestoreTimeout = DateTime.Now;
+                            if (addr == Params.First().Key)
+                            {
+                                Params.Remove(addr);
+                                BackupRestoreTimeout = DateTime.Now;
+                            }
                         }
                     }
                     else
@@ -753,14 +761,17 @@ namespace MDCv2
                         scanTimer.Start();
                     }
 
-                    if (Params.Count != 0)
+                    lock (Params)
                     {
-                        // Progress uses the highest address received so far. For example, key 350
-                        // gives 350 / 875 × 100 = 40.00%.
-                        bbStatus.Caption = $"Waiting parameter backup...{(double)Params.Last().Key / MaxParamCount * 100:F2}%";
-                        if (Params.Count == MaxParamCount)
+                        if (Params.Count != 0)
                         {
-                            BackupRestoreState = BackupRestoreTypes.BackupComplete;
+                            // Progress uses the highest address received so far. For example, key 350
+                            // gives 350 / 875 × 100 = 40.00%.
+                            bbStatus.Caption = $"Waiting parameter backup...{(double)Params.Last().Key / MaxParamCount * 100:F2}%";
+                            if (Params.Count == MaxParamCount)
+                            {
+                                BackupRestoreState = BackupRestoreTypes.BackupComplete;
+                            }
                         }
                     }
                     break;
@@ -887,33 +898,36 @@ namespace MDCv2
                 case BackupRestoreTypes.Restore:
                     // One parameter is sent at a time, and only when the queue is empty. The next
                     // one goes after ReceivedMsg removes the acknowledged head.
-                    if (HComm.QueueCount == 0)
+                    lock (Params)
                     {
-                        if (Params.Count > 0)
+                        if (HComm.QueueCount == 0)
                         {
-                            var kv = Params.First();
-                            // These addresses are dropped from the restore and never written to
-                            // the device.
-                            if (kv.Key == 251 || 
-                                kv.Key == 252 ||
-                                kv.Key == 254 ||
-                                kv.Key == 275 || 
-                                kv.Key == 276 || 
-                                kv.Key == 279)
+                            if (Params.Count > 0)
                             {
-                                Params.Remove(kv.Key);
+                                var kv = Params.First();
+                                // These addresses are dropped from the restore and never written to
+                                // the device.
+                                if (kv.Key == 251 || 
+                                    kv.Key == 252 ||
+                                    kv.Key == 254 ||
+                                    kv.Key == 275 || 
+                                    kv.Key == 276 || 
+                                    kv.Key == 279)
+                                {
+                                    Params.Remove(kv.Key);
+                                }
+                                else
+                                {
+                                    HComm.SetParam((ushort) kv.Key, (ushort) kv.Value);
+                                }
+                                bbStatus.Caption = $"Waiting parameter restore...{(double) Params.First().Key / MaxParamCount * 100:F2}%";
+                                BackupRestoreTimeout = DateTime.Now;
                             }
                             else
                             {
-                                HComm.SetParam((ushort) kv.Key, (ushort) kv.Value);
+                                bbStatus.Caption = @"Complete parameter restore";
+                                BackupRestoreState = BackupRestoreTypes.RestoreComplete;
                             }
-                            bbStatus.Caption = $"Waiting parameter restore...{(double) Params.First().Key / MaxParamCount * 100:F2}%";
-                            BackupRestoreTimeout = DateTime.Now;
-                        }
-                        else
-                        {
-                            bbStatus.Caption = @"Complete parameter restore";
-                            BackupRestoreState = BackupRestoreTypes.RestoreComplete;
                         }
                     }
                     // Measured on every tick, so 5 seconds without an acknowledgement aborts the

@@ -471,6 +471,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             return BoundData.GetValue(RowAt(rowHandle), fieldName);
         }
 
+        /// <summary>A cell of the row at that index in the data source, which is also its handle here.</summary>
+        public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName)
+        {
+            return GetRowCellValue(listSourceRowIndex, fieldName);
+        }
+
         private object CellValue(int rowHandle, GridColumn column)
         {
             return GetRowCellValue(rowHandle, column?.FieldName);

@@ -286,8 +286,9 @@ namespace MDCv2.Modules
 
             // Setting one bound can be clamped against the other bound still held by the track
             // bar, for example a new Minimum above the old Maximum. So the pair is assigned again
-            // until both hold the device range.
-            while (trackBar.Minimum != AdvancedList[record].MinValues[row] || trackBar.Maximum != AdvancedList[record].MaxValues[row])
+            // until both hold the device range, unless its minimum is above its maximum.
+            while ((trackBar.Minimum != AdvancedList[record].MinValues[row] || trackBar.Maximum != AdvancedList[record].MaxValues[row]) &&
+                   AdvancedList[record].MinValues[row] <= AdvancedList[record].MaxValues[row])
             {
                 trackBar.Minimum = AdvancedList[record].MinValues[row];
                 trackBar.Maximum = AdvancedList[record].MaxValues[row];

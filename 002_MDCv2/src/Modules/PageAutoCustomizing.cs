@@ -304,9 +304,10 @@ namespace MDCv2.Modules
             form.Offset = offset;
 
             // Minimum and Maximum are set again until both hold, since setting one can be limited
-            // by the other's current value.
-            while (properties.Minimum != FasteningList[0].MinValues[row] ||
-                   properties.Maximum != FasteningList[0].MaxValues[row])
+            // by the other's current value; a stored minimum above the maximum can never hold.
+            while ((properties.Minimum != FasteningList[0].MinValues[row] ||
+                    properties.Maximum != FasteningList[0].MaxValues[row]) &&
+                   FasteningList[0].MinValues[row] <= FasteningList[0].MaxValues[row])
             {
                 properties.Minimum = FasteningList[0].MinValues[row];
                 properties.Maximum = FasteningList[0].MaxValues[row];
@@ -497,13 +498,13 @@ namespace MDCv2.Modules
                         FasteningList[0].Values[index] = value;
                     }
                     // MIN Fastening values
-                    else if (addr >= MinAddress[1] && addr < (MinAddress[1] + CountAddress[1] - 1))
+                    else if (addr >= MinAddress[1] && addr < (MinAddress[1] + CountAddress[1]))
                     {
                         index = (addr - 1001 + n) % FasteningPresetItem.Count;
                         FasteningList[0].MinValues[index] = value;
                     }
                     // MAX Fastening values
-                    else if (addr >= MinAddress[2] && addr < (MinAddress[2] + CountAddress[2] - 1))
+                    else if (addr >= MinAddress[2] && addr < (MinAddress[2] + CountAddress[2]))
                     {
                         index = (addr - 2001 + n) % FasteningPresetItem.Count;
                         FasteningList[0].MaxValues[index] = value;

@@ -626,7 +626,7 @@ namespace MDCv2.Modules
 			}
 			// --------------------------------------------------------
 			// 값이 같으면 넘어간다.
-			if (this.DriverSetList[0].Values[rowIndex] == track.Value) return;
+			if ((rowIndex == 4 ? this.DriverSetList[0].GearEfficiency : rowIndex == 5 ? this.DriverSetList[0].GearUserEfficiency : this.DriverSetList[0].MacAddress) == track.Value) return;
 			// ------------------------------------------------------------------
 			// 값을 구소화 한다.
 			int minute = track.Value;

@@ -64,7 +64,7 @@ namespace MDCv2.Modules
 			{
 				var value = values[no];
 
-				if (addr < MinAddress[0] + CountAddress[0])
+				if (addr + no >= MinAddress[0] && addr + no < MinAddress[0] + CountAddress[0])
 				{
 					// Row offset from 0x155: addr 0x155 with no 2 gives row 2, shown as Index 3.
 					var index = addr - MinAddress[0] + no;

@@ -223,10 +223,11 @@ namespace MDCv2.Modules {
                 ? 100d
                 : 1d;
             form.Offset = mul;
-            // The loop exits only when both bounds equal the stored MinValues/MaxValues for this
-            // cell.
-            while (propTrack.Minimum != FasteningList[recIdx].MinValues[rowIdx] ||
-                   propTrack.Maximum != FasteningList[recIdx].MaxValues[rowIdx]) {
+            // The loop exits when both bounds equal the stored MinValues/MaxValues for this
+            // cell, or at once when the stored minimum is above the maximum, which cannot hold.
+            while ((propTrack.Minimum != FasteningList[recIdx].MinValues[rowIdx] ||
+                    propTrack.Maximum != FasteningList[recIdx].MaxValues[rowIdx]) &&
+                   FasteningList[recIdx].MinValues[rowIdx] <= FasteningList[recIdx].MaxValues[rowIdx]) {
                 propTrack.Minimum = FasteningList[recIdx].MinValues[rowIdx];
                 propTrack.Maximum = FasteningList[recIdx].MaxValues[rowIdx];
             }
@@ -338,7 +339,7 @@ namespace MDCv2.Modules {
         public void UpdateValue(int addr, int count, int[] values) {
             for (var c = 0; c < count; c++) {
                 var value = values[c];
-                if (addr < MinAddress[0] + CountAddress[0] - 1) {
+                if (addr < MinAddress[0] + CountAddress[0]) {
                     var off = addr - MinAddress[0];
                     // Offset within the block gives the preset and row. For example, a read at
                     // 1001 with count 30 fills MinValues of presets 1 and 2, rows 0..14.
@@ -346,12 +347,12 @@ namespace MDCv2.Modules {
                     var row = (off + c) % MaxPreset;
                     FasteningList[rec].Values[row] = value;
                 }
-                else if (addr >= MinAddress[1] && addr < MinAddress[1] + CountAddress[1] - 1) {
+                else if (addr >= MinAddress[1] && addr < MinAddress[1] + CountAddress[1]) {
                     var off = addr - MinAddress[1];
                     var rec = (off + c) / MaxPreset;
                     var row = (off + c) % MaxPreset;
                     FasteningList[rec].MinValues[row] = value;
-                } else if (addr >= MinAddress[2] && addr < MinAddress[2] + CountAddress[2] - 1) {
+                } else if (addr >= MinAddress[2] && addr < MinAddress[2] + CountAddress[2]) {
                     var off = addr - MinAddress[2];
                     var rec = (off + c) / MaxPreset;
                     var row = (off + c) % MaxPreset;

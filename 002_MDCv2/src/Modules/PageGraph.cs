@@ -965,7 +965,7 @@ namespace MDCv2.Modules
                             return;
                         }
                         // The list is emptied before the file is read. A failed read therefore
-                        // leaves only the rows parsed before the error.
+                        // leaves only the rows parsed before the error, which the grid then shows.
                         GraphList.Clear();
                         try
                         {
@@ -1067,6 +1067,8 @@ namespace MDCv2.Modules
                         }
                         catch (Exception ex)
                         {
+                            ClearGraph();
+                            gcGraph.RefreshDataSource();
                             DevExpress.XtraEditors.XtraMessageBoxArgs args = new DevExpress.XtraEditors.XtraMessageBoxArgs
                             {
                                 Caption = "Error",

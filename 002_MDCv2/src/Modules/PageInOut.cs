@@ -66,9 +66,9 @@ namespace MDCv2.Modules
         {
             for (var i = 0; i < count; i++)
             {
-                // Only the starting address is range-checked. A block starting outside 0xE2..0xF1
-                // is dropped before anything is written.
-                if (addr < MinAddress[0] || addr >= MinAddress[0] + CountAddress[0]) return;
+                // Each register is range-checked. The first one outside 0xE2..0xF1 ends the loop,
+                // so a block starting outside it writes nothing.
+                if (addr + i < MinAddress[0] || addr + i >= MinAddress[0] + CountAddress[0]) break;
 
                 var index = addr - MinAddress[0] + i;
                 InOutList[0].Values[index] = values[i];

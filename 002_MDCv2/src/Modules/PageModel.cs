@@ -150,7 +150,7 @@ namespace MDCv2.Modules
                 return;
             }
 
-            object command = gvModels.GetRowCellValue(e.ListSourceRowIndex, "Command");
+            object command = gvModels.GetListSourceRowCellValue(e.ListSourceRowIndex, "Command");
 
             if (e.Column == colModelFirstValue)
             {
@@ -487,7 +487,7 @@ namespace MDCv2.Modules
                 // out-of-range address are dropped, not skipped.
                 if (addr + i < MinAddress[0] || addr + i >= MinAddress[0] + CountAddress[0])
                 {
-                    return;
+                    break;
                 }
 
                 int index = addr - MinAddress[0] + i;

@@ -99,7 +99,7 @@ namespace MDCv2.Modules
             // Only the value column is reformatted. Rows whose ListSourceRowIndex is int.MinValue
             // are skipped.
             if (e.Column != colMsValue || e.ListSourceRowIndex == int.MinValue) return;
-            switch ((MsCommandTypes)gvMS.GetRowCellValue(e.ListSourceRowIndex, "Command"))
+            switch ((MsCommandTypes)gvMS.GetListSourceRowCellValue(e.ListSourceRowIndex, "Command"))
             {
                 case MsCommandTypes.None:
                 case MsCommandTypes.End:
@@ -290,7 +290,7 @@ namespace MDCv2.Modules
                 int value = values[i];
                 // Stops at the first register outside this page's block. Any values after it in
                 // the same call are ignored.
-                if (addr + i < MinAddress[0] || addr + i >= MinAddress[0] + CountAddress[0]) return;
+                if (addr + i < MinAddress[0] || addr + i >= MinAddress[0] + CountAddress[0]) break;
 
                 int index = addr - MinAddress[0] + i;
 

@@ -126,9 +126,8 @@ namespace MDCv2.Modules
                 var get_addr = addr + i;
                 // Registers are mapped one to one onto Values from 307, so 307..320 cover indexes
                 // 0..13. The check uses MinAddress.Last() (320) as the upper bound because the
-                // port is a single register. The first address outside that range ends the whole
-                // update.
-                if (get_addr < MinAddress.First() || get_addr > MinAddress.Last()) return;
+                // port is a single register. The first address outside that range ends the loop.
+                if (get_addr < MinAddress.First() || get_addr > MinAddress.Last()) break;
 
                 var change_addr = get_addr - MinAddress.First();
                 NetworkList.First().Values[change_addr] = values[i];

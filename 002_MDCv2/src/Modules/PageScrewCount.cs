@@ -164,8 +164,9 @@ namespace MDCv2.Modules
 
             form.Offset = offset;
 
-            while (properties.Minimum != ScrewCountList[0].MinValues[row]
+            while ((properties.Minimum != ScrewCountList[0].MinValues[row]
                 || properties.Maximum != ScrewCountList[0].MaxValues[row])
+                && ScrewCountList[0].MinValues[row] <= ScrewCountList[0].MaxValues[row])
             {
                 properties.Minimum = ScrewCountList[0].MinValues[row];
                 properties.Maximum = ScrewCountList[0].MaxValues[row];
