@@ -120,6 +120,9 @@ namespace MDCv2.Modules
                 if (prop.Minimum == ControllerList[0].MinValues[row])
                     if (prop.Maximum == ControllerList[0].MaxValues[row])
                         break;
+                // A stored minimum above the maximum can never hold.
+                if (ControllerList[0].MinValues[row] > ControllerList[0].MaxValues[row])
+                    break;
 
                 prop.Minimum = ControllerList[0].MinValues[row];
                 prop.Maximum = ControllerList[0].MaxValues[row];
