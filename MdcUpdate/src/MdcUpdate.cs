@@ -13,7 +13,7 @@ namespace MdcUpdate
 {
     public partial class MdcUpdate : Form
     {
-        readonly byte[] MgPacket = { 0x01, 0x06, 0x11, 0x94, 0x1E, 0x61, 0x05, 0x52 };
+        readonly byte[] RebootPacket = { 0x01, 0x06, 0x11, 0x94, 0x1E, 0x61, 0x05, 0x52 };
         readonly byte[] EndPacket = { 0x02, 0xff, 0xff, 0x01, 0x00, 0x77, 0x03 };
         readonly int PacketSize = 4096;
         private SerialPort _Port;
@@ -210,7 +210,7 @@ namespace MdcUpdate
             {
                 // The device is given ten seconds after this packet before the first page is sent;
                 // Update takes no press until then.
-                Port.Write(MgPacket, 0, MgPacket.Length);
+                Port.Write(RebootPacket, 0, RebootPacket.Length);
                 Logs = "Reboot and internal flash formating ...";
                 btUpdate.Enabled = false;
                 for (int p = 0; p < 10; p++)
