@@ -283,10 +283,10 @@ namespace MdcUpdate
                     Page++;
                     AckFlag = false;
                     // The page count rounds up, so a 10000-byte file has 3 pages.
-                    Logs = $"firmware page writed: {Page} / {TotalSize / 4096 + (TotalSize % 4096 > 0 ? 1 : 0)}"; 
+                    Logs = $"firmware page writed: {Page} / {TotalSize / PacketSize + (TotalSize % PacketSize > 0 ? 1 : 0)}"; 
                     // SumSize excludes the padding, so progress reaches 100 only after the last page.
                     // With 10000 bytes, two pages show 81.
-                    Invoke(new EventHandler((p, n) => this.pbStatus.EditValue = (int)((float)SumSize / (float)TotalSize * 100.0)));
+                    Invoke(new EventHandler((p, n) => this.pbStatus.EditValue = (int)((float)SumSize / TotalSize * 100.0)));
                 }
                 else
                 {
