@@ -293,7 +293,7 @@ namespace MDCv2
         {
             // With a full set loaded (875 entries), edits are mirrored into Params so a later Save
             // writes them.
-            if (Params.Count == 875)
+            if (Params.Count == MaxParamCount)
             {
                 Params[addr] = value;
             }
