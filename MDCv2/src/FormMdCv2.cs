@@ -694,18 +694,18 @@ namespace MDCv2
             switch (BackupRestoreState)
             {
                 case BackupRestoreTypes.None:
-                    var temp = false;
+                    var anyMonitoring = false;
                     // Every activated module is cast to IMonitor, so a page that does not
                     // implement it would throw here.
                     foreach (var monitor in PageList.Cast<IModule>().Where(module => module.Activate)
                                  .Cast<IMonitor>().Where(monitor => monitor.MonitorState))
                     {
                         RequestMonitor(monitor);
-                        temp = true;
+                        anyMonitoring = true;
                     }
 
                     // Plain value reads happen only when no active page is monitoring.
-                    if (!temp)
+                    if (!anyMonitoring)
                     {
                         foreach (var monitor in PageList.Cast<IModule>().Where(module => module.Activate)
                                      .Cast<IMonitor>().Where(monitor => monitor.RequestState))
