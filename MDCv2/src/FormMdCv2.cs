@@ -647,9 +647,9 @@ namespace MDCv2
                 case not null when ReferenceEquals(e.Item, bbBaudrate):
                     repBaudrate.Items.Clear();
                     var baudRates = HcSerial.GetBaudRates();
-                    foreach (var buadRate in baudRates)
+                    foreach (var baudRate in baudRates)
                     {
-                        repBaudrate.Items.Add(buadRate);
+                        repBaudrate.Items.Add(baudRate);
                     }
                     break;
             }
