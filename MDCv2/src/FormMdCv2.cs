@@ -97,9 +97,9 @@ namespace MDCv2
                 bbStatusConnect.Caption = "Disconnected";
                 bbStatusConnect.ImageIndex = 1;
                 bbConModel.Caption = Texts.ControllerModels[0];
-                bbConVersion.Caption = $"0.00.0";
+                bbConVersion.Caption = "0.00.0";
                 bbDrvModel.Caption = Texts.DriverModels[0];
-                bbDrvSerial.Caption = $"0000000000";
+                bbDrvSerial.Caption = "0000000000";
                 bbStatus.Caption = "-";
 
                 bbBackup.Enabled = false;
