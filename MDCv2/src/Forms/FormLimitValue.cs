@@ -20,7 +20,7 @@ namespace MDCv2.Forms
         {
             // The integer value is divided as a double, so Offset 10 turns raw 25 into 2.5; an
             // Offset of 0 gives Infinity or NaN text.
-            lbValue.Text = string.Format("{0}", Convert.ToInt32(trackBar.Value) / this.Offset);
+            lbValue.Text = string.Format("{0}", trackBar.Value / this.Offset);
         }
     }
 }
