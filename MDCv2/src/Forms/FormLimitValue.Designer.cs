@@ -43,7 +43,7 @@ namespace MDCv2.Forms
             this.trackBar.Properties.ShowLabelsForHiddenTicks = true;
             this.trackBar.Size = new System.Drawing.Size(250, 55);
             this.trackBar.TabIndex = 4;
-            this.trackBar.ValueChanged += new System.EventHandler(this.trackBar_EditValueChanged);
+            this.trackBar.ValueChanged += new System.EventHandler(this.trackBar_ValueChanged);
             // 
             // lbValue
             // 

@@ -16,7 +16,7 @@ namespace MDCv2.Forms
             InitializeComponent();
         }
 
-        private void trackBar_EditValueChanged(object sender, EventArgs e)
+        private void trackBar_ValueChanged(object sender, EventArgs e)
         {
             // The integer value is divided as a double, so Offset 10 turns raw 25 into 2.5; an
             // Offset of 0 gives Infinity or NaN text.
