@@ -1321,22 +1321,22 @@ namespace MDCv2.Modules
         private void UpdateGraph(GraphItem item)
         {
             var count = (item.Channel1 > 0 ? 1 : 0) + (item.Channel2 > 0 ? 1 : 0);
-            var sampling = (int)$"{item.Sampling}".GetEnumFromDescription<GraphSamplingTypes>();
+            var sampling = item.Sampling.GetEnumFromDescription<GraphSamplingTypes>();
             // Step between two samples on the X axis, in the chosen unit, picked by the sampling
             // enum value. Any value not listed falls back to the widest step.
             var space = item.Channel1 == GraphChannelTypes.TorqueAngle
                 ? sampling switch
                 {
-                    0x0003 => 18,
-                    0x0002 => 9,
-                    0x0001 => 5,
+                    GraphSamplingTypes.Ms15 => 18,
+                    GraphSamplingTypes.Ms10 => 9,
+                    GraphSamplingTypes.Ms5 => 5,
                     _ => 36
                 }
                 : sampling switch
                 {
-                    0x0003 => 15,
-                    0x0002 => 10,
-                    0x0001 => 5,
+                    GraphSamplingTypes.Ms15 => 15,
+                    GraphSamplingTypes.Ms10 => 10,
+                    GraphSamplingTypes.Ms5 => 5,
                     _ => 30
                 };
             var unit = item.Channel1 == GraphChannelTypes.TorqueAngle ? "º" : "ms";
