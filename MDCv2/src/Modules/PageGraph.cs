@@ -799,9 +799,9 @@ namespace MDCv2.Modules
 
         private void PageGraph_Load(object sender, EventArgs e)
         {
-            var optionTexts = Enum.GetNames(typeof(GraphChannelTypes)).ToList();
-            cbChannel1.Properties.Items.AddRange(optionTexts.Where(x => x != $"{GraphChannelTypes.None}").ToList());
-            cbChannel2.Properties.Items.AddRange(optionTexts.Where(x => x != $"{GraphChannelTypes.TorqueAngle}").ToList());
+            var channelNames = Enum.GetNames(typeof(GraphChannelTypes)).ToList();
+            cbChannel1.Properties.Items.AddRange(channelNames.Where(x => x != $"{GraphChannelTypes.None}").ToList());
+            cbChannel2.Properties.Items.AddRange(channelNames.Where(x => x != $"{GraphChannelTypes.TorqueAngle}").ToList());
             foreach (var type in ((GraphSamplingTypes[])Enum.GetValues(typeof(GraphSamplingTypes))).Where(x => x != GraphSamplingTypes.None))
             {
                 cbSampling.Properties.Items.Add($"{type.GetDescription()}");
@@ -1161,13 +1161,13 @@ namespace MDCv2.Modules
             {
                 return;
             }
-            if (!(e is DevExpress.Utils.DXMouseEventArgs ee))
+            if (!(e is DevExpress.Utils.DXMouseEventArgs mouseArgs))
             {
                 return;
             }
             // Double-clicks on headers or empty space are ignored. Only a row shows its stored
             // item on the chart.
-            GridHitInfo hitInfo = view.CalcHitInfo(ee.Location);
+            GridHitInfo hitInfo = view.CalcHitInfo(mouseArgs.Location);
             if (!hitInfo.InRow)
             {
                 return;
@@ -1529,13 +1529,13 @@ namespace MDCv2.Modules
                 {
                     // Torque-based channels arrive as hundredths, so a raw 1234 becomes 12.34.
                     // Other channels keep their raw value.
-                    var digit = Channel1 == GraphChannelTypes.Torque || Channel1 == GraphChannelTypes.TorqueAngle ? 100.0 : 1.0;
-                    GraphData.Add(new List<double>(values.Skip(GraphInfoCount).Take(Length).Select(value => value / digit)));
+                    var divisor = Channel1 == GraphChannelTypes.Torque || Channel1 == GraphChannelTypes.TorqueAngle ? 100.0 : 1.0;
+                    GraphData.Add(new List<double>(values.Skip(GraphInfoCount).Take(Length).Select(value => value / divisor)));
                 }
                 if (Channel2 > 0)
                 {
-                    var digit = Channel2 == GraphChannelTypes.Torque || Channel2 == GraphChannelTypes.TorqueAngle ? 100.0 : 1.0;
-                    GraphData.Add(new List<double>(values.Skip(GraphInfoCount + Length).Take(Length).Select(value => value / digit)));
+                    var divisor = Channel2 == GraphChannelTypes.Torque || Channel2 == GraphChannelTypes.TorqueAngle ? 100.0 : 1.0;
+                    GraphData.Add(new List<double>(values.Skip(GraphInfoCount + Length).Take(Length).Select(value => value / divisor)));
                 }
                 // Callers pass the current list count, so the displayed Index starts at 1.
                 Index = index + 1;
