@@ -1004,7 +1004,7 @@ namespace MDCv2.Modules
                                         {
                                             throw new Exception("Data is out of specification.");
                                         }
-                                        GraphItem item = new GraphItem(Convert.ToInt32(data[0]))
+                                        GraphItem item = new GraphItem(index)
                                         {
                                             Time = Convert.ToDateTime(data[1]),
                                             Channel1 = data[2].GetEnumFromDescription<GraphChannelTypes>(),
