@@ -66,7 +66,7 @@ namespace MDCv2.Modules
 
         private void PageRemote_Load(object sender, EventArgs e)
         {
-            cbLocks.Properties.Items.AddRange(Enum.GetNames(typeof(ToolLockTypes)).ToList());
+            cbLocks.Properties.Items.AddRange(Enum.GetNames(typeof(ToolLockTypes)));
         }
 
         private void PageRemote_VisibleChanged(object sender, EventArgs e)
@@ -291,7 +291,7 @@ namespace MDCv2.Modules
 
                 cbRemainScrews.Text = $"Screws: {state[7]}";
                 // Temperature arrives in tenths of a degree, so a raw 253 is shown as "25.3 ºC".
-                cbTemp.Text = $"{Convert.ToDouble(state[10]) / 10:F1} ºC";
+                cbTemp.Text = $"{state[10] / 10d:F1} ºC";
             }));
         }
 
