@@ -270,7 +270,7 @@ namespace MDCv2.Modules {
             }
 
             FasteningList[recIdx].Values[rowIdx] = trackBar.Value;
-            var addr = Convert.ToInt32(recIdx * MaxPreset + rowIdx) + MinAddress[0];
+            var addr = recIdx * MaxPreset + rowIdx + MinAddress[0];
             // The write goes out before the editor's error text is looked at, so the device gets
             // the slider value even while the cell shows an error.
             ChangedValue?.Invoke((ushort)addr, (ushort)FasteningList[recIdx].Values[rowIdx]);
@@ -308,7 +308,7 @@ namespace MDCv2.Modules {
                 if (double.TryParse($"{e.Value}", out var val)) {
                     // The range check is done in raw units. With hundredths, 12.345 becomes 1234.5
                     // and is compared against integer limits.
-                    var data = Convert.ToDouble(val) * mul;
+                    var data = val * mul;
                     if (data >= FasteningList[recIdx].MinValues[rowIdx] &&
                         data <= FasteningList[recIdx].MaxValues[rowIdx]) {
                         return;
