@@ -346,7 +346,7 @@ namespace MDCv2.Modules
 
             // This uses the same address layout as gridConAdv_CellValueChanged: record * 15 +
             // flattened row + 650.
-            int address = (Convert.ToInt32(record) * MaxPreset) + Convert.ToInt16(row) + MinAddress[0];
+            int address = (record * MaxPreset) + row + MinAddress[0];
 
             // The model is updated before the write is raised, so a later read of Values already
             // holds the new number.
@@ -436,7 +436,7 @@ namespace MDCv2.Modules
             {
                 if (double.TryParse(string.Format("{0}", e.Value), out double val))
                 {
-                    double value = Convert.ToDouble(val) * offset;
+                    double value = val * offset;
                     // The entered value is scaled to raw units and compared against the device
                     // range. Example: 1.25 in a hundredths row becomes 125.
                     if (value >= AdvancedList[record].MinValues[row] && value <= AdvancedList[record].MaxValues[row]) { return; }
