@@ -200,7 +200,7 @@ namespace MDCv2.Modules
             // Example: preset 3's max torque is record 2 and child 1 of the third top-level row;
             // the loop below adds 2 for the first category, giving row 3 and address 2*15 + 3 +
             // 650 = 683.
-            var adress = (record * MaxPreset) + e.Row.Index + MinAddress[0];
+            var address = (record * MaxPreset) + e.Row.Index + MinAddress[0];
             // Adds the child counts of every top-level row above this row's category, turning the
             // index within the category into the slot in Values. This relies on the grid's row
             // order matching the order of the AdvancedPresetItem properties.
@@ -208,7 +208,7 @@ namespace MDCv2.Modules
             {
                 if (gcAdvanced.Rows[i].ChildRows != null)
                 {
-                    adress += gcAdvanced.Rows[i].ChildRows.Count;
+                    address += gcAdvanced.Rows[i].ChildRows.Count;
                     row += gcAdvanced.Rows[i].ChildRows.Count;
                 }
             }
@@ -217,7 +217,7 @@ namespace MDCv2.Modules
             // property setter is read back unscaled here.
             int value = AdvancedList[record].Values[row];
             // Casting to ushort turns a negative value into its two's-complement register word.
-            ChangedValue?.Invoke((ushort)adress, (ushort)value);
+            ChangedValue?.Invoke((ushort)address, (ushort)value);
         }
 
         /// <summary>
