@@ -471,32 +471,32 @@ namespace MDCv2.Modules
                 // goes to that same region.
                 if (addr >= MinAddress[0] && addr < (MinAddress[0] + CountAddress[0]))
                 {
-                    int temp = addr - MinAddress[0];
+                    int off = addr - MinAddress[0];
 
-                    // Example: addr 683 with i 0 gives temp 33, which is preset index 2 and slot
+                    // Example: addr 683 with i 0 gives off 33, which is preset index 2 and slot
                     // 3, the max torque of preset 3.
-                    var fnd = (temp + i) / MaxPreset;
-                    var sync = (temp + i) % AdvancedPresetItem.Count;
+                    var record = (off + i) / MaxPreset;
+                    var row = (off + i) % AdvancedPresetItem.Count;
 
-                    AdvancedList[fnd].Values[sync] = value;
+                    AdvancedList[record].Values[row] = value;
                 }
                 else if (addr >= MinAddress[1] && addr < (MinAddress[1] + CountAddress[1]))
                 {
-                    int temp = addr - MinAddress[1];
+                    int off = addr - MinAddress[1];
 
-                    var fnd = (temp + i) / MaxPreset;
-                    var sync = (temp + i) % AdvancedPresetItem.Count;
+                    var record = (off + i) / MaxPreset;
+                    var row = (off + i) % AdvancedPresetItem.Count;
 
-                    AdvancedList[fnd].MinValues[sync] = value;
+                    AdvancedList[record].MinValues[row] = value;
                 }
                 else if (addr >= MinAddress[2] && addr < (MinAddress[2] + CountAddress[2]))
                 {
-                    int temp = addr - MinAddress[2];
+                    int off = addr - MinAddress[2];
 
-                    var fnd = (temp + i) / MaxPreset;
-                    var sync = (temp + i) % AdvancedPresetItem.Count;
+                    var record = (off + i) / MaxPreset;
+                    var row = (off + i) % AdvancedPresetItem.Count;
 
-                    AdvancedList[fnd].MaxValues[sync] = value;
+                    AdvancedList[record].MaxValues[row] = value;
                 }
             }
 
