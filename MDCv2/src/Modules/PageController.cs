@@ -110,9 +110,9 @@ namespace MDCv2.Modules
             // hold hundredths, matching the float properties of ControllerItem. A shown 2.5 sec is
             // therefore stored as 25. The same mapping appears in QueryResult and ValidatingEditor
             // and must stay identical in all three places.
-            var whole = row == 10 || row == 11 || row == 12 || row == 13 || row == 16 ? 10d : row == 36 || row == 38 ? 100 : 1;
+            var offset = row == 10 || row == 11 || row == 12 || row == 13 || row == 16 ? 10d : row == 36 || row == 38 ? 100 : 1;
 
-            form.Offset = whole;
+            form.Offset = offset;
             // Both bounds are set again until both read back as requested, since assigning one
             // bound can be adjusted against the other one's current value.
             while(true)
@@ -131,8 +131,8 @@ namespace MDCv2.Modules
             prop.Labels.Clear();
             // The end labels show the bounds in display units; for example, a minimum of 5 on a
             // tenths row is labelled 0.5.
-            prop.Labels.Add(new DevExpress.XtraEditors.Repository.TrackBarLabel(string.Format("{0}", prop.Minimum / whole), prop.Minimum));
-            prop.Labels.Add(new DevExpress.XtraEditors.Repository.TrackBarLabel(string.Format("{0}", prop.Maximum / whole), prop.Maximum));
+            prop.Labels.Add(new DevExpress.XtraEditors.Repository.TrackBarLabel(string.Format("{0}", prop.Minimum / offset), prop.Minimum));
+            prop.Labels.Add(new DevExpress.XtraEditors.Repository.TrackBarLabel(string.Format("{0}", prop.Maximum / offset), prop.Maximum));
 
             prop.TickFrequency = (prop.Maximum - prop.Minimum) / 10;
             prop.SmallChange = (prop.Maximum - prop.Minimum) / 10;
@@ -141,7 +141,7 @@ namespace MDCv2.Modules
             {
                 // Converts the shown value back to slider units. Empty text, or text that cannot
                 // be converted, starts the slider at the minimum.
-                track.Value = !string.IsNullOrWhiteSpace(edit.Text) ? Convert.ToInt32(Convert.ToDouble(edit.EditValue) * whole) : prop.Minimum;
+                track.Value = !string.IsNullOrWhiteSpace(edit.Text) ? Convert.ToInt32(Convert.ToDouble(edit.EditValue) * offset) : prop.Minimum;
             }
             catch (Exception)
             {
@@ -180,8 +180,8 @@ namespace MDCv2.Modules
             if (string.IsNullOrWhiteSpace(edit.ErrorText))
                 return;
 
-            var whole = row == 10 || row == 11 || row == 12 || row == 13 || row == 16 ? 10d : row == 36 || row == 38 ? 100 : 1;
-            e.Value = ControllerList[0].Values[row] / whole;
+            var offset = row == 10 || row == 11 || row == 12 || row == 13 || row == 16 ? 10d : row == 36 || row == 38 ? 100 : 1;
+            e.Value = ControllerList[0].Values[row] / offset;
         }
 
         /// <summary>
@@ -201,14 +201,14 @@ namespace MDCv2.Modules
                 if (gcController.Rows[index].ChildRows != null)
                     row += gcController.Rows[index].ChildRows.Count;
 
-            var whole = row == 10 || row == 11 || row == 12 || row == 13 || row == 16 ? 10d : row == 36 || row == 38 ? 100 : 1;
+            var offset = row == 10 || row == 11 || row == 12 || row == 13 || row == 16 ? 10d : row == 36 || row == 38 ? 100 : 1;
             if (!string.IsNullOrWhiteSpace(string.Format("{0}", e.Value)))
             {
                 if (double.TryParse(string.Format("{0}", e.Value), out double value))
                 {
                     // The entry is scaled to register units before the comparison. For example,
                     // 1.2 on a tenths row becomes 12.
-                    var data = Convert.ToDouble(value) * whole;
+                    var data = Convert.ToDouble(value) * offset;
                     if (data >= ControllerList[0].MinValues[row])
                         if (data <= ControllerList[0].MaxValues[row])
                             return;
@@ -216,8 +216,8 @@ namespace MDCv2.Modules
                     // The range in the message is shown in display units, with each limit divided
                     // by the scale.
                     e.ErrorText = "The value is out of range." + Environment.NewLine +
-                                  string.Format("{0} ~ ", Convert.ToDouble(ControllerList[0].MinValues[row]) / whole) +
-                                  string.Format("{0}", Convert.ToDouble(ControllerList[0].MaxValues[row]) / whole);
+                                  string.Format("{0} ~ ", Convert.ToDouble(ControllerList[0].MinValues[row]) / offset) +
+                                  string.Format("{0}", Convert.ToDouble(ControllerList[0].MaxValues[row]) / offset);
                 }
                 else
                     e.ErrorText = "Invalid format value entered.";
