@@ -172,7 +172,7 @@ namespace MDCv2.Modules
 
             ControllerList[0].Values[row] = track.Value;
             // The register address is the flat row index plus the base of the value block.
-            var addr = Convert.ToInt32(row) + MinAddress[0];
+            var addr = row + MinAddress[0];
             ChangedValue?.Invoke((ushort)addr, (ushort)ControllerList[0].Values[row]);
             // The display value is replaced from the stored register value only when the editor
             // still shows an error, so that the error is cleared. Otherwise the editor keeps its
@@ -208,7 +208,7 @@ namespace MDCv2.Modules
                 {
                     // The entry is scaled to register units before the comparison. For example,
                     // 1.2 on a tenths row becomes 12.
-                    var data = Convert.ToDouble(value) * offset;
+                    var data = value * offset;
                     if (data >= ControllerList[0].MinValues[row])
                         if (data <= ControllerList[0].MaxValues[row])
                             return;
