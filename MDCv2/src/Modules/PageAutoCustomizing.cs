@@ -377,7 +377,7 @@ namespace MDCv2.Modules
 
             // Same address layout as the cell-changed handler: block start of the selected preset
             // plus the row index.
-            int address = Convert.ToInt32(preset * MaxPreset + row) + 1;
+            int address = preset * MaxPreset + row + 1;
             ChangedValue?.Invoke((ushort)address, (ushort)FasteningList[0].Values[row]);
 
             if (string.IsNullOrWhiteSpace(item.ErrorText))
@@ -414,7 +414,7 @@ namespace MDCv2.Modules
                 {
                     // Entered values are scaled by the row offset before comparing, because
                     // MinValues and MaxValues hold raw integers.
-                    double input = Convert.ToDouble(value) * offset;
+                    double input = value * offset;
                     if (input >= FasteningList[0].MinValues[row] && input <= FasteningList[0].MaxValues[row])
                     {
                         return;
