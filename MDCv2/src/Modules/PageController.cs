@@ -48,8 +48,8 @@ namespace MDCv2.Modules
         {
             // This relies on gcController.Rows[0] being the only category and holding the
             // parameter rows in register order.
-            for (int addr = 0; addr < gcController.Rows[0].ChildRows.Count; addr++)
-                gcController.Rows[0].ChildRows[addr].Tag = MinAddress[0] + addr;
+            for (int row = 0; row < gcController.Rows[0].ChildRows.Count; row++)
+                gcController.Rows[0].ChildRows[row].Tag = MinAddress[0] + row;
 
             repDriverModel.DataSource = Texts.DriverModels.Select((name, index) => new ListItem(index, name)).ToList();
             repUnit.DataSource = Texts.Units.Select((unit, index) => new ListItem(index, unit)).ToList();
