@@ -582,7 +582,7 @@ namespace MDCv2.Modules
             this.rowRs232Baudrate.OptionsRow.AllowMove = false;
             this.rowRs232Baudrate.OptionsRow.AllowSize = false;
             this.rowRs232Baudrate.Properties.Caption = "RS-232 baudrate";
-            this.rowRs232Baudrate.Properties.FieldName = "Rs232BauRate";
+            this.rowRs232Baudrate.Properties.FieldName = "Rs232BaudRate";
             this.rowRs232Baudrate.Properties.RowEdit = this.repBaudRate;
             // 
             // rowAutoData

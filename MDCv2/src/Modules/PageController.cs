@@ -474,7 +474,7 @@ namespace MDCv2.Modules
                 set => Values[25] = (int)value;
             }
 
-            public int Rs232BauRate
+            public int Rs232BaudRate
             {
                 get => Values[26];
                 set => Values[26] = value;
