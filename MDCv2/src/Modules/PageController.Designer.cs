@@ -34,7 +34,7 @@ namespace MDCv2.Modules
             this.rowInit = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
             this.rowAutoSpeed = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
             this.rowAcceleration = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
-            this.rowHoldinigTime = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
+            this.rowTorqueHoldingTime = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
             this.rowMaxTorqueRev = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
             this.rowLoosenSpeed = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
             this.rowForwardLimit = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
@@ -221,7 +221,7 @@ namespace MDCv2.Modules
             this.rowInit,
             this.rowAutoSpeed,
             this.rowAcceleration,
-            this.rowHoldinigTime,
+            this.rowTorqueHoldingTime,
             this.rowMaxTorqueRev,
             this.rowLoosenSpeed,
             this.rowForwardLimit,
@@ -348,17 +348,17 @@ namespace MDCv2.Modules
             this.rowAcceleration.Properties.FieldName = "Acceleration";
             this.rowAcceleration.Properties.RowEdit = this.repNumeric0;
             // 
-            // rowHoldinigTime
+            // rowTorqueHoldingTime
             // 
-            this.rowHoldinigTime.AppearanceCell.Options.UseTextOptions = true;
-            this.rowHoldinigTime.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.rowHoldinigTime.Height = 30;
-            this.rowHoldinigTime.Name = "rowHoldinigTime";
-            this.rowHoldinigTime.OptionsRow.AllowMove = false;
-            this.rowHoldinigTime.OptionsRow.AllowSize = false;
-            this.rowHoldinigTime.Properties.Caption = "Torque holding time (ms)";
-            this.rowHoldinigTime.Properties.FieldName = "HoldingTime";
-            this.rowHoldinigTime.Properties.RowEdit = this.repNumeric0;
+            this.rowTorqueHoldingTime.AppearanceCell.Options.UseTextOptions = true;
+            this.rowTorqueHoldingTime.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.rowTorqueHoldingTime.Height = 30;
+            this.rowTorqueHoldingTime.Name = "rowTorqueHoldingTime";
+            this.rowTorqueHoldingTime.OptionsRow.AllowMove = false;
+            this.rowTorqueHoldingTime.OptionsRow.AllowSize = false;
+            this.rowTorqueHoldingTime.Properties.Caption = "Torque holding time (ms)";
+            this.rowTorqueHoldingTime.Properties.FieldName = "HoldingTime";
+            this.rowTorqueHoldingTime.Properties.RowEdit = this.repNumeric0;
             // 
             // rowMaxTorqueRev
             // 
@@ -806,7 +806,7 @@ namespace MDCv2.Modules
         private DevExpress.XtraVerticalGrid.Rows.EditorRow rowInit;
         private DevExpress.XtraVerticalGrid.Rows.EditorRow rowAutoSpeed;
         private DevExpress.XtraVerticalGrid.Rows.EditorRow rowAcceleration;
-        private DevExpress.XtraVerticalGrid.Rows.EditorRow rowHoldinigTime;
+        private DevExpress.XtraVerticalGrid.Rows.EditorRow rowTorqueHoldingTime;
         private DevExpress.XtraVerticalGrid.Rows.EditorRow rowMaxTorqueRev;
         private DevExpress.XtraVerticalGrid.Rows.EditorRow rowLoosenSpeed;
         private DevExpress.XtraVerticalGrid.Rows.EditorRow rowForwardLimit;
