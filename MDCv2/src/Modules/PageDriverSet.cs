@@ -629,7 +629,7 @@ namespace MDCv2.Modules
 			if ((rowIndex == 4 ? this.DriverSetList[0].GearEfficiency : rowIndex == 5 ? this.DriverSetList[0].GearUserEfficiency : this.DriverSetList[0].MacAddress) == track.Value) return;
 			// ------------------------------------------------------------------
 			// 값을 구소화 한다.
-			int minute = track.Value;
+			int trackValue = track.Value;
 			// ------------------------------------------------------------------
 			// 현재 행의 인덱스를 구한다.
 			switch (rowIndex)
@@ -639,16 +639,16 @@ namespace MDCv2.Modules
 				case 4:
 					// -------------------------------------------------
 					// 값을 할당한다.
-					this.DriverSetList[0].GearEfficiency = minute;
-					this.ChangedValue?.Invoke(953, (ushort)minute);
+					this.DriverSetList[0].GearEfficiency = trackValue;
+					this.ChangedValue?.Invoke(953, (ushort)trackValue);
 					// -------------------------------------------------
 					break;
 				// User gear efficiency goes to register 959, which is Values[9].
 				case 5:
 					// -------------------------------------------------
 					// 값을 할당한다.
-					this.DriverSetList[0].GearUserEfficiency = minute;
-					this.ChangedValue?.Invoke(959, (ushort)minute);
+					this.DriverSetList[0].GearUserEfficiency = trackValue;
+					this.ChangedValue?.Invoke(959, (ushort)trackValue);
 					// -------------------------------------------------
 					break;
 				// The 20-bit value is first expanded into the six MAC bytes by the MacAddress
@@ -656,7 +656,7 @@ namespace MDCv2.Modules
 				case 7:
 					// -------------------------------------------------
 					// 값을 할당한다.
-					this.DriverSetList[0].MacAddress = minute;
+					this.DriverSetList[0].MacAddress = trackValue;
 					// MAC어드레스 주소 갱신
 					var rowValues = this.DriverSetList[0].Values.Skip(10).Take(6).ToList();
 					// mac어드레스
@@ -673,7 +673,7 @@ namespace MDCv2.Modules
 			if (string.IsNullOrWhiteSpace(repItem.ErrorText)) return;
 			// ------------------------------------------------------------------
 			// 값을 전달한다.
-			e.Value = minute;
+			e.Value = trackValue;
 			// ------------------------------------------------------------------
 		}
 
