@@ -320,10 +320,10 @@ namespace MDCv2.Modules
 			this.DriverSetList.Add(new DriverSetItem());
 			// -------------------------------------------------
 			// 드라이버 모델명을 삽입한다.
-			(this.repDrvModel as RepositoryItemLookUpEditBase).DataSource = Texts.DriverModels.Select((name, index) => new ListItem(index, name)).ToList();
+			this.repDrvModel.DataSource = Texts.DriverModels.Select((name, index) => new ListItem(index, name)).ToList();
 			// -------------------------------------------------
 			// 드라이버 감속비를 삽입한다.
-			(this.repDrvRatio as RepositoryItemLookUpEditBase).DataSource = Texts.DriverRatio.Select((ratio, index) => new ListItem(index, string.Format("{0}", ratio))).ToList();
+			this.repDrvRatio.DataSource = Texts.DriverRatio.Select((ratio, index) => new ListItem(index, string.Format("{0}", ratio))).ToList();
 			// -------------------------------------------------
 			// 데이터소스를 설정한다.
 			this.gcDriverSet.DataSource = this.DriverSetList;
