@@ -731,10 +731,10 @@ namespace MDCv2.Modules
 				// Values holds two register blocks back to back. 950 to 959 map to indices 0 to 9,
 				// and 980 to 985 map to indices 10 to 15. For example, addr 980 with i = 2 gives 0
 				// + 10 + 2 = 12, and addr 953 with i = 0 gives 3.
-				var rAddr = addr < this.MinAddress[1] ? 0 : this.CountAddress[0];
+				var blockStart = addr < this.MinAddress[1] ? 0 : this.CountAddress[0];
 				// The block offset is chosen once from the start address, so a response that
 				// starts in the first block keeps indexing from 0 for every i.
-				var uIndex = logAddr + rAddr + i;
+				var uIndex = logAddr + blockStart + i;
 				// ------------------------------------------
 				// 응답받은 데이터만큼 테이블을 갱신한다.
 				this.DriverSetList[0].Values[uIndex] = values[i];
