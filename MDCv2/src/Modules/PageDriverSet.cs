@@ -452,7 +452,7 @@ namespace MDCv2.Modules
 					for (var i = 0; i < this.CountAddress[1]; i++)
 					{
 						// 값을 할당한다.
-						this.ChangedValue?.Invoke((ushort)(980 + i), (ushort)rowValues[i]);
+						this.ChangedValue?.Invoke((ushort)(this.MinAddress[1] + i), (ushort)rowValues[i]);
 					}
 					// -------------------------------------------------
 					break;
@@ -663,7 +663,7 @@ namespace MDCv2.Modules
 					for (var i = 0; i < this.CountAddress[1]; i++)
 					{
 						// 값을 할당한다.
-						this.ChangedValue?.Invoke((ushort)(980 + i), (ushort)rowValues[i]);
+						this.ChangedValue?.Invoke((ushort)(this.MinAddress[1] + i), (ushort)rowValues[i]);
 					}
 					// -------------------------------------------------
 					break;
