@@ -75,7 +75,7 @@ namespace MDCv2.Modules
             this.catOutput});
             this.gcInOut.Size = new System.Drawing.Size(800, 480);
             this.gcInOut.TabIndex = 0;
-            this.gcInOut.CellValueChanged += new DevExpress.XtraVerticalGrid.Events.CellValueChangedEventHandler(this.gridConInOut_CellValueChanged);
+            this.gcInOut.CellValueChanged += new DevExpress.XtraVerticalGrid.Events.CellValueChangedEventHandler(this.gcInOut_CellValueChanged);
             // 
             // repInput
             // 

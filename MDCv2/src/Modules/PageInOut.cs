@@ -46,7 +46,7 @@ namespace MDCv2.Modules
             gcInOut.DataSource = InOutList;
         }
 
-        private void gridConInOut_CellValueChanged(object sender, DevExpress.XtraVerticalGrid.Events.CellValueChangedEventArgs e)
+        private void gcInOut_CellValueChanged(object sender, DevExpress.XtraVerticalGrid.Events.CellValueChangedEventArgs e)
         {
             var addr = Convert.ToInt32(e.Row.Tag);
             var index = addr - MinAddress[0];
