@@ -183,10 +183,10 @@ namespace MDCv2.Modules
 
         private void gcNetwork_ValidatingEditor(object sender, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e)
         {
-            var get_repoitory = gcNetwork.ActiveEditorViewInfo.Item as DevExpress.XtraEditors.Repository.RepositoryItem;
+            var repository = gcNetwork.ActiveEditorViewInfo.Item as DevExpress.XtraEditors.Repository.RepositoryItem;
             // Only the port's popup editor is validated here. The address rows rely on their regex
             // mask, and the mode row relies on its fixed list.
-            if (get_repoitory is null || get_repoitory.GetType() != typeof(DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit)) return;
+            if (repository is null || repository.GetType() != typeof(DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit)) return;
 
             if (!string.IsNullOrWhiteSpace($"{e.Value}"))
             {
@@ -219,10 +219,10 @@ namespace MDCv2.Modules
 
         private void repNetPort_QueryPopUp(object sender, CancelEventArgs e)
         {
-            if (!(sender is DevExpress.XtraEditors.PopupContainerEdit repoitory)) return;
+            if (!(sender is DevExpress.XtraEditors.PopupContainerEdit editor)) return;
 
-            repoitory.Properties.PopupControl = PopLimitValue;
-            if (!(repoitory.Properties.PopupControl is DevExpress.XtraEditors.PopupContainerControl popupControl) || !(popupControl.Controls.OfType<FormLimitValue>().FirstOrDefault() is FormLimitValue formLimit)) return;
+            editor.Properties.PopupControl = PopLimitValue;
+            if (!(editor.Properties.PopupControl is DevExpress.XtraEditors.PopupContainerControl popupControl) || !(popupControl.Controls.OfType<FormLimitValue>().FirstOrDefault() is FormLimitValue formLimit)) return;
 
             popupControl.AutoSize = false;
             popupControl.MinimumSize = new System.Drawing.Size(250, 55);
@@ -252,7 +252,7 @@ namespace MDCv2.Modules
             {
                 // An empty or unparsable port text puts the slider at its minimum instead of
                 // failing the popup.
-                trackBar.Value = string.IsNullOrWhiteSpace(repoitory.Text) is false ? Convert.ToInt32(Convert.ToDouble(repoitory.EditValue)) : properties.Minimum;
+                trackBar.Value = string.IsNullOrWhiteSpace(editor.Text) is false ? Convert.ToInt32(Convert.ToDouble(editor.EditValue)) : properties.Minimum;
             }
             catch (Exception)
             {
@@ -262,9 +262,9 @@ namespace MDCv2.Modules
 
         private void repNetPort_QueryResultValue(object sender, DevExpress.XtraEditors.Controls.QueryResultValueEventArgs e)
         {
-            if (!(sender is DevExpress.XtraEditors.PopupContainerEdit repoitory)) return;
+            if (!(sender is DevExpress.XtraEditors.PopupContainerEdit editor)) return;
 
-            if (!(repoitory.Properties.PopupControl is DevExpress.XtraEditors.PopupContainerControl popupControl) || !(popupControl.Controls.OfType<FormLimitValue>().FirstOrDefault() is FormLimitValue formLimit)) return;
+            if (!(editor.Properties.PopupControl is DevExpress.XtraEditors.PopupContainerControl popupControl) || !(popupControl.Controls.OfType<FormLimitValue>().FirstOrDefault() is FormLimitValue formLimit)) return;
             if (!(formLimit.Controls.OfType<DevExpress.XtraEditors.TrackBarControl>().ToList()[0] is DevExpress.XtraEditors.TrackBarControl trackBar)) return;
 
             // The port is the last slot in Values (index 13) and the last address in MinAddress
@@ -281,7 +281,7 @@ namespace MDCv2.Modules
             ChangedValue?.Invoke(addr, (ushort)NetworkList.First().Values[set_item]);
             // When the editor is showing an error, the slider value replaces the rejected typed
             // text.
-            if (string.IsNullOrWhiteSpace(repoitory.ErrorText) is false) e.Value = NetworkList.First().Values[set_item];
+            if (string.IsNullOrWhiteSpace(editor.ErrorText) is false) e.Value = NetworkList.First().Values[set_item];
         }
 
         #endregion Event Method
