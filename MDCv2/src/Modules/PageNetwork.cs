@@ -193,9 +193,7 @@ namespace MDCv2.Modules
                 if (int.TryParse($"{e.Value}", out var value) is true)
                 {
                     // Accepted range is 0..9999 inclusive, the same range as the popup slider.
-                    var convert_value = Convert.ToDouble(value);
-
-                    if (convert_value >= 0 && convert_value <= 9999)
+                    if (value >= 0 && value <= 9999)
                     {
                         return;
                     }
