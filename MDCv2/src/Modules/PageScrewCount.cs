@@ -48,7 +48,7 @@ namespace MDCv2.Modules
 
             public float TimeLimit
             {
-                get => (float)(Values[1] / 10.0f);
+                get => Values[1] / 10.0f;
                 set => Values[1] = Convert.ToInt32(value * 10.0f);
             }
             public int PortCountSignal
@@ -121,12 +121,12 @@ namespace MDCv2.Modules
             {
                 if (double.TryParse(string.Format("{0}", e.Value), out var parsed))
                 {
-                    double value = Convert.ToDouble(parsed) * offset;
+                    double value = parsed * offset;
                     if (value >= ScrewCountList[0].MinValues[row] && value <= ScrewCountList[0].MaxValues[row])
                         return;
                     e.ErrorText = "The value is out of range." + Environment.NewLine
-                        + $"{Convert.ToDouble(ScrewCountList[0].MinValues[row]) / offset} ~ "
-                        + $"{Convert.ToDouble(ScrewCountList[0].MaxValues[row]) / offset}";
+                        + $"{ScrewCountList[0].MinValues[row] / offset} ~ "
+                        + $"{ScrewCountList[0].MaxValues[row] / offset}";
                 }
                 else
                 {
@@ -207,7 +207,7 @@ namespace MDCv2.Modules
             if (ScrewCountList[0].Values[row] == trackBar.Value) return;
             ScrewCountList[0].Values[row] = trackBar.Value;
 
-            int address = Convert.ToInt32(row) + MinAddress[0];
+            int address = row + MinAddress[0];
             ChangedValue?.Invoke((ushort)address, (ushort)ScrewCountList[0].Values[row]);
 
             if (String.IsNullOrWhiteSpace(editor.ErrorText)) return;
