@@ -105,7 +105,7 @@ namespace MDCv2.Modules
             }
 
             // A command of 0 always writes an all-zero register regardless of parameters.
-            if ((int)row.Command == 0)
+            if (row.Command == ModelCommandTypes.None)
             {
                 value = 0;
             }
