@@ -190,17 +190,17 @@ namespace MDCv2.Modules
             edit.Properties.PopupControl.PopupContainerProperties.PopupSizeable = false;
             edit.Properties.PopupControl.PopupContainerProperties.ShowPopupCloseButton = false;
 
-            var popLimitValue = PopLimitValue.Controls.OfType<Forms.FormLimitValue>().FirstOrDefault();
-            if (popLimitValue == null) return;
+            var formLimit = PopLimitValue.Controls.OfType<Forms.FormLimitValue>().FirstOrDefault();
+            if (formLimit == null) return;
 
             edit.Properties.PopupFormMinSize = new Size(10, 55);
             edit.Properties.PopupFormSize = new Size(10, 55);
 
-            popLimitValue.Size = new Size(edit.Size.Width, 55);
+            formLimit.Size = new Size(edit.Size.Width, 55);
 
             // The slider range is rebuilt each time the popup opens, because it depends on the
             // focused row's command.
-            var trackBarControl = popLimitValue.Controls.OfType<DevExpress.XtraEditors.TrackBarControl>().ToList()[0];
+            var trackBarControl = formLimit.Controls.OfType<DevExpress.XtraEditors.TrackBarControl>().ToList()[0];
             if (trackBarControl == null) return;
 
             var trackBarProperty = trackBarControl.Properties;
@@ -253,10 +253,10 @@ namespace MDCv2.Modules
         {
             if (!(sender is DevExpress.XtraEditors.PopupContainerEdit edit)) return;
             var popupControl = edit.Properties.PopupControl;
-            if (popupControl == null || !(popupControl.Controls.OfType<Forms.FormLimitValue>().FirstOrDefault() is Forms.FormLimitValue popLimitValue))
+            if (popupControl == null || !(popupControl.Controls.OfType<Forms.FormLimitValue>().FirstOrDefault() is Forms.FormLimitValue formLimit))
                 return;
 
-            var trackBarControl = popLimitValue.Controls.OfType<DevExpress.XtraEditors.TrackBarControl>().ToList()[0];
+            var trackBarControl = formLimit.Controls.OfType<DevExpress.XtraEditors.TrackBarControl>().ToList()[0];
             if (trackBarControl == null) return;
 
             if (!(gvMS.GetFocusedRow() is MsStepItem focus)) return;
