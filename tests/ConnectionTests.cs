@@ -192,7 +192,7 @@ namespace MDCv2.Tests
                 // Typed: preset 1 torque 4.56 goes to address 2; 20 is over the maximum 10.00.
                 Assert.True(Ui.Run(() =>
                 {
-                    grid.FocusedRow = Ui.Get<BaseRow>(page, "rowTroque");
+                    grid.FocusedRow = Ui.Get<BaseRow>(page, "rowTorque");
                     grid.FocusedRecord = 0;
                     grid.ShowEditor();
                     grid.ActiveEditor.EditValue = "4.56";

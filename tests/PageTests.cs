@@ -117,7 +117,7 @@ namespace MDCv2.Tests
         }
 
         [Theory]
-        [InlineData("bbFastening", "rowTroque", 0, "0.02", "rowSnugTorque", 1, "0.22", "rowAngle", 14, "214")]
+        [InlineData("bbFastening", "rowTorque", 0, "0.02", "rowSnugTorque", 1, "0.22", "rowAngle", 14, "214")]
         [InlineData("bbAdvanced", "rowReverseAngle", 0, "65.1", "rowThreadMax", 1, "6.68", "rowTorqueAfterAngle", 2, "693")]
         [InlineData("bbInOut", "rowInput2", 0, "Start", "rowOutput3", 0, "Preset bit 3", "rowOutput8", 0, "Ready")]
         [InlineData("bbScrewCount", "rowScrewTimeLimit", 0, "24.3", "rowScrewPortSignal", 0, "Rising edge", "rowScrewTotalCount", 0, "247")]
@@ -180,13 +180,13 @@ namespace MDCv2.Tests
                 var page = Show(form, "bbFastening");
                 Ui.Run(() =>
                 {
-                    Assert.Equal($"The value is out of range.{Environment.NewLine}0 ~ 0", Edit(page, "rowTroque", 0, "5"));
+                    Assert.Equal($"The value is out of range.{Environment.NewLine}0 ~ 0", Edit(page, "rowTorque", 0, "5"));
                     var grid = (VGridControl)Grid(page);
                     grid.ActiveEditor.EditValue = "";
                     Assert.False(grid.CloseEditor());
                     Assert.Equal("Please enter a value.", grid.ActiveEditor.ErrorText);
                     grid.HideEditor();
-                    Assert.Equal("0.02", Shown(page, "rowTroque", 0));
+                    Assert.Equal("0.02", Shown(page, "rowTorque", 0));
                 });
                 Assert.Equal(2, Params(form)[2]);
             }
@@ -297,7 +297,7 @@ namespace MDCv2.Tests
                     // The minimum's block has come (100, above the maximum of 0), the maximum's not yet.
                     Ui.Call(form, "ReceivedMsg", Command.Word, 1017, new[] { 100 });
                     var grid = (VGridControl)Grid(page);
-                    grid.FocusedRow = Ui.Get<BaseRow>(page, "rowTroque");
+                    grid.FocusedRow = Ui.Get<BaseRow>(page, "rowTorque");
                     grid.FocusedRecord = 1;
                     grid.ShowEditor();
                     return grid.BeginInvoke(new Action(((PopupContainerEdit)grid.ActiveEditor).ShowPopup));
@@ -316,7 +316,7 @@ namespace MDCv2.Tests
         /// and stored in the row's scale, and the refusal names the limits in that scale.
         /// </summary>
         [Theory]
-        [InlineData("bbFastening", "rowTroque", 1, 17, 100, 5000, "12.34", 1234, "1 ~ 50")]
+        [InlineData("bbFastening", "rowTorque", 1, 17, 100, 5000, "12.34", 1234, "1 ~ 50")]
         [InlineData("bbAdvanced", "rowThreadTorque", 0, 655, 50, 900, "2.5", 250, "0.5 ~ 9")]
         [InlineData("bbScrewCount", "rowScrewTimeLimit", 0, 243, 5, 600, "12.3", 123, "0.5 ~ 60")]
         [InlineData("bbController", "rowJudgedMinTurn", 0, 266, 5, 300, "12.5", 125, "0.5 ~ 30")]

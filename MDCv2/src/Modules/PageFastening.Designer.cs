@@ -29,7 +29,7 @@ namespace MDCv2.Modules {
             this.rowPreset = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
             this.category = new DevExpress.XtraVerticalGrid.Rows.CategoryRow();
             this.rowType = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
-            this.rowTroque = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
+            this.rowTorque = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
             this.rowTorqueLimit = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
             this.rowAngle = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
             this.rowMinAngle = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
@@ -293,7 +293,7 @@ namespace MDCv2.Modules {
             // 
             this.category.ChildRows.AddRange(new DevExpress.XtraVerticalGrid.Rows.BaseRow[] {
             this.rowType,
-            this.rowTroque,
+            this.rowTorque,
             this.rowTorqueLimit,
             this.rowAngle,
             this.rowMinAngle,
@@ -325,17 +325,17 @@ namespace MDCv2.Modules {
             this.rowType.Properties.Caption = "Type";
             this.rowType.Properties.FieldName = "Type";
             // 
-            // rowTroque
+            // rowTorque
             // 
-            this.rowTroque.AppearanceCell.Options.UseTextOptions = true;
-            this.rowTroque.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.rowTroque.Height = 30;
-            this.rowTroque.Name = "rowTroque";
-            this.rowTroque.OptionsRow.AllowMove = false;
-            this.rowTroque.OptionsRow.AllowSize = false;
-            this.rowTroque.Properties.Caption = "Target torque / Max torque";
-            this.rowTroque.Properties.FieldName = "Torque";
-            this.rowTroque.Properties.RowEdit = this.repTorque;
+            this.rowTorque.AppearanceCell.Options.UseTextOptions = true;
+            this.rowTorque.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.rowTorque.Height = 30;
+            this.rowTorque.Name = "rowTorque";
+            this.rowTorque.OptionsRow.AllowMove = false;
+            this.rowTorque.OptionsRow.AllowSize = false;
+            this.rowTorque.Properties.Caption = "Target torque / Max torque";
+            this.rowTorque.Properties.FieldName = "Torque";
+            this.rowTorque.Properties.RowEdit = this.repTorque;
             // 
             // rowTorqueLimit
             // 
@@ -524,7 +524,7 @@ namespace MDCv2.Modules {
         private DevExpress.XtraVerticalGrid.Rows.EditorRow rowPreset;
         private DevExpress.XtraVerticalGrid.Rows.CategoryRow category;
         private DevExpress.XtraVerticalGrid.Rows.EditorRow rowType;
-        private DevExpress.XtraVerticalGrid.Rows.EditorRow rowTroque;
+        private DevExpress.XtraVerticalGrid.Rows.EditorRow rowTorque;
         private DevExpress.XtraVerticalGrid.Rows.EditorRow rowTorqueLimit;
         private DevExpress.XtraVerticalGrid.Rows.EditorRow rowAngle;
         private DevExpress.XtraVerticalGrid.Rows.EditorRow rowMinAngle;
